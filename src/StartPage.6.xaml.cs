@@ -661,8 +661,8 @@ namespace Checkers
             if (needtoload)
             {
                 loadallinthebackground();
-                // loadstep starts at 1, so the bar begins empty and reaches its full 340 pixels at
-                // loadstep 9. For example, at loadstep 5 the width is 340 × 4 / 8 = 170.
+                // Step 0 runs first, so the bar is still empty after it and reaches its full 340
+                // pixels at loadstep 9. For example, at loadstep 5 the width is 340 × 4 / 8 = 170.
                 LoadingBar.Width = 340 * ((loadstep - 1) / 8.0);
                 return;
             }

@@ -14,7 +14,6 @@ using Microsoft.Xna.Framework.GamerServices;
 
 using System.IO.IsolatedStorage;
 using System.ServiceModel;
-using Checkers.ServiceReference1;
 using System.Windows.Interop;
 using System.Diagnostics.Contracts;
 

@@ -29,7 +29,6 @@ using ThreadState = System.Threading.ThreadState;
 
 using Microsoft.Phone.Marketplace;
 
-using Checkers.my;
 
 
 
@@ -139,6 +138,30 @@ namespace Checkers
         private const int BOARDSTATE_HUMANANIMATIONMOVINGPIECES = 28;
         private const int BOARDSTATE_ENDOFHUMANANIMATIONMOVINGPIECES = 29;
         private const int BOARDSTATE_TEST_ELORATINGS = 99;
+
+        // Other names the turn logic uses for the states above.
+        private const int BOARDSTATE_WAIT_FOR_START_BUTTON = BOARDSTATE_WAITFORSTARTGAME;
+        private const int BOARDSTATE_SHOWINITIALTHROWS = BOARDSTATE_ENDROTATION;
+        private const int BOARDSTATE_THROWNORMALDICE = BOARDSTATE_FINDWHOISNEXT;
+        private const int BOARDSTATE_NORMAL_THROWING_DICENOMSG = BOARDSTATE_COMPUTERTHROWINGDICE;
+        private const int BOARDSTATE_COMPUTERROTATEDICE = BOARDSTATE_COMPUTERDICEWAITTIME_ROTATING;
+        private const int BOARDSTATE_COMPUTERANIMATIONMOVINGPIECES = BOARDSTATE_COMPUTERMOVINGPIECES;
+        private const int BOARDSTATE_HUMANFIRSTTHROW = BOARDSTATE_HUMANTHROWINGDICE_PARTII;
+        private const int BOARDSTATE_WAIT_FOR_HUMAN_NEW_DICE_ROLL = BOARDSTATE_ENDOFHUMANANIMATIONMOVINGPIECES;
+        private const int BOARDSTATE_AIAUTOTEST_RUNTHROUGH_GAME = BOARDSTATE_TEST_ELORATINGS;
+
+        private const int BLACK = ISS.PLAYER_BLACK;
+        private const int WHITE = ISS.PLAYER_WHITE;
+        private const int HUMAN = ISS.PLAYER_HUMAN;
+        private const int CPU = ISS.PLAYER_PHONE;
+        private const int EASYLEVEL = 1;
+        private const int MASTERGAME = GAME_TYPE_BACKGAMMON;
+        private const int NUMBERZERO = 0;
+        private const int NUMBERONE = 1;
+        private const int TWOPLAYERS = 2;
+        private const int STEP_UP_MESSAGEGRID = 1;
+        private const int SLIDE_DOWN_MESSAGEGRID = -1;
+        private const int INFOPANEL_STILL = 0;
 
         // ---------------------------------------------------------------
         // TIMING
@@ -280,7 +303,7 @@ namespace Checkers
         private Random nxtDice;
 
         private bool needtoload = true;
-        private int loadstep = 1;
+        private int loadstep = 0;
 
         private BackgammonBoard MainBoard;
         private BackgammonBoard TempBoard;
@@ -297,8 +320,8 @@ namespace Checkers
         private int[,] MoveList;
         private bool[] MoveListValid;
 
-        private byte THICKNESSNORMAL;
-        private byte THICKNESTOUCHED;
+        private byte THICKNESSNORMAL = 2;
+        private byte THICKNESTOUCHED = 6;
         private bool[] SourceBoard;
         private bool[] DestinationBoard;
         private int WhichDiceNumPlayingNow;
@@ -306,8 +329,8 @@ namespace Checkers
         private int humananimation_frompoint;
         private int humananimation_topoint;
 
-        private byte SOUND_DICE;
-        private byte SOUND_PIECEMOVE;
+        private byte SOUND_DICE = 1;
+        private byte SOUND_PIECEMOVE = 2;
 
 
         private int dicerotationangle = 0;
@@ -334,6 +357,61 @@ namespace Checkers
         private bool loadingscoresnow;
         private bool canmodifycountry;
         private string[] CountryList;
+
+        public StartPage()
+        {
+            InitializeComponent();
+
+            WhitePegBrush = new ImageBrush();
+            BlackPegBrush = new ImageBrush();
+            NormalButtonBrush = new ImageBrush();
+            RedButtonBrush = new ImageBrush();
+            OffButtonBrush = new ImageBrush();
+            OnButtonBrush = new ImageBrush();
+            RedOutlineButtonBrush = new SolidColorBrush();
+            OutlineWhitePegBrush = new SolidColorBrush();
+            OutlineBlackPegBrush = new SolidColorBrush();
+            SolidWhiteBrush = new SolidColorBrush();
+            SolidBrownBrush = new SolidColorBrush();
+            TransparentBrush = new SolidColorBrush();
+            RedTextBrush = new SolidColorBrush();
+            WhiteTextBrush = new SolidColorBrush();
+
+            tempwhite = new BitmapImage();
+            tempblack = new BitmapImage();
+            tempdice = new BitmapImage[7, 2];
+            DiceImage = new ImageBrush[7, 2];
+            BlackPiece = new Rectangle[25, 5];
+            WhitePiece = new Rectangle[25, 5];
+            TriangleText = new TextBlock[25];
+            MovingPiece = new Rectangle();
+
+            MainBoard = new BackgammonBoard();
+            TempBoard = new BackgammonBoard();
+            TempBoard2 = new BackgammonBoard();
+            TempBoard3 = new BackgammonBoard();
+            TempBoard4 = new BackgammonBoard();
+            UndoBoard = new BackgammonBoard();
+            MoveList = new int[MOVELISTLENGTH, 9];
+            MoveListValid = new bool[MOVELISTLENGTH];
+            SourceBoard = new bool[26];
+            DestinationBoard = new bool[26];
+            // A point's count is stored as one hex digit.
+            letter = new string[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "A", "B", "C", "D", "E", "F" };
+
+            leaderboardList = new List<LeaderBoardPlayerList>();
+            nxtDice = new Random();
+
+            // Both dice tables hold MAX_RANDOM throws of 1 to 6, drawn afresh each time the page loads.
+            tmpRnd = new Random();
+            RandomOrgDice = new byte[MAX_RANDOM];
+            ExcelDice = new byte[MAX_RANDOM];
+            for (int i = 0; i < MAX_RANDOM; i++)
+            {
+                RandomOrgDice[i] = (byte)tmpRnd.Next(1, 7);
+                ExcelDice[i] = (byte)tmpRnd.Next(1, 7);
+            }
+        }
 
         
         

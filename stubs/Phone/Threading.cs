@@ -1,0 +1,127 @@
+// Stand-in for the phone: its one UI thread. The Dispatcher queues work from any thread, the
+// DispatcherTimer ticks and CompositionTarget.Rendering runs once a frame, on a clock that the host
+// advances ("wait").
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Media;
+
+namespace System.Windows.Threading
+{
+    public sealed class Dispatcher
+    {
+        internal static readonly Dispatcher Current = new Dispatcher();
+        const double FrameMilliseconds = 1000.0 / 60;
+
+        readonly Queue<Action> queue = new Queue<Action>();
+        readonly List<DispatcherTimer> timers = new List<DispatcherTimer>();
+        Thread thread;
+        double nextFrame = FrameMilliseconds;
+
+        /// <summary>Milliseconds on the phone's clock since the app started.</summary>
+        internal double Now;
+
+        public void BeginInvoke(Action a)
+        {
+            lock (queue) { queue.Enqueue(a); Monitor.PulseAll(queue); }
+        }
+
+        public bool CheckAccess() { return Thread.CurrentThread == thread; }
+
+        /// <summary>Makes the calling thread the UI thread, where service replies come back.</summary>
+        internal void Attach()
+        {
+            thread = Thread.CurrentThread;
+            SynchronizationContext.SetSynchronizationContext(new UiContext(this));
+        }
+
+        /// <summary>Runs what is queued, waiting up to the given real time for more to arrive.</summary>
+        internal void RunQueue(int waitMilliseconds = 0)
+        {
+            while (true)
+            {
+                Action next;
+                lock (queue)
+                {
+                    if (queue.Count == 0 && (waitMilliseconds <= 0 || !Monitor.Wait(queue, waitMilliseconds))) return;
+                    if (queue.Count == 0) return;
+                    next = queue.Dequeue();
+                }
+                next();
+            }
+        }
+
+        /// <summary>Moves the clock on, firing frames and timer ticks in time order.</summary>
+        internal void Advance(double milliseconds)
+        {
+            double end = Now + milliseconds;
+            RunQueue();
+            while (true)
+            {
+                DispatcherTimer due = null;
+                foreach (var t in timers)
+                    if (due == null || t.Due < due.Due) due = t;
+                double next = due != null && due.Due < nextFrame ? due.Due : nextFrame;
+                if (next > end) break;
+                Now = next;
+                if (due != null && due.Due == next)
+                {
+                    due.Due += Math.Max(1, due.Interval.TotalMilliseconds);
+                    due.RaiseTick();
+                }
+                else
+                {
+                    nextFrame += FrameMilliseconds;
+                    CompositionTarget.RaiseRendering();
+                }
+                RunQueue();
+            }
+            Now = end;
+        }
+
+        internal void Add(DispatcherTimer t) { if (!timers.Contains(t)) timers.Add(t); }
+        internal void Remove(DispatcherTimer t) { timers.Remove(t); }
+
+        sealed class UiContext : SynchronizationContext
+        {
+            readonly Dispatcher dispatcher;
+
+            public UiContext(Dispatcher dispatcher) { this.dispatcher = dispatcher; }
+
+            public override void Post(SendOrPostCallback d, object state) { dispatcher.BeginInvoke(() => d(state)); }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (dispatcher.CheckAccess()) { d(state); return; }
+                var done = new ManualResetEvent(false);
+                dispatcher.BeginInvoke(() => { d(state); done.Set(); });
+                done.WaitOne();
+            }
+
+            public override SynchronizationContext CreateCopy() { return this; }
+        }
+    }
+
+    public class DispatcherTimer
+    {
+        internal double Due;
+
+        public TimeSpan Interval { get; set; }
+        public bool IsEnabled { get; private set; }
+        public event EventHandler Tick;
+
+        public void Start()
+        {
+            Due = Dispatcher.Current.Now + Interval.TotalMilliseconds;
+            IsEnabled = true;
+            Dispatcher.Current.Add(this);
+        }
+
+        public void Stop()
+        {
+            IsEnabled = false;
+            Dispatcher.Current.Remove(this);
+        }
+
+        internal void RaiseTick() { Tick?.Invoke(this, EventArgs.Empty); }
+    }
+}
