@@ -310,7 +310,7 @@ namespace Checkers
                                 // gives 0.5 and a balance of 4 gives 0.25.
                                 if (ISS.balanceofdoublesinthisgame >= 1)
                                 {
-                                    double randompick = nxtRnd.Next();
+                                    double randompick = nxtRnd.NextDouble();
                                     if (randompick > (1.0 / (double)ISS.balanceofdoublesinthisgame))
                                     {
                                         // The rethrow also advances the shared index, so it
@@ -341,7 +341,7 @@ namespace Checkers
                                 // Math.Abs turns a balance of -2 into a threshold of 0.5.
                                 if (ISS.balanceofdoublesinthisgame <= -1)
                                 {
-                                    double randompick = nxtRnd.Next();
+                                    double randompick = nxtRnd.NextDouble();
                                     if (randompick > Math.Abs(1.0 / (double)ISS.balanceofdoublesinthisgame))
                                     {
                                         dice1 = RandomOrgDice[ISS.nextrandomnumber];

@@ -287,9 +287,9 @@ namespace Checkers
                 typeofmovement = 0;
             }
             
-            // The distance-based count is capped at MIN_PIECE_MOVE_STEPS, so it never exceeds that
+            // The distance-based count is raised to MIN_PIECE_MOVE_STEPS, so it is never below that
             // constant.
-            return Math.Min(MIN_PIECE_MOVE_STEPS,steps);
+            return Math.Max(MIN_PIECE_MOVE_STEPS,steps);
         }
 
         
@@ -409,8 +409,8 @@ namespace Checkers
 
         /// <summary>
         /// Runs one loading step per call and then advances loadstep. Step 0 creates s, which steps
-        /// 4 and 5 use. Step 1 creates nxtRnd, which step 4 uses. Step 3 creates client before
-        /// UpdateOnlineScore. So the order of the steps matters.
+        /// 4 and 5 use, and client, which steps 2 and 3 use. Step 1 creates nxtRnd, which step 4
+        /// uses. So the order of the steps matters.
         /// </summary>
         void loadallinthebackground()
         {
@@ -421,6 +421,12 @@ namespace Checkers
                     if (s == null)
                     {
                         s = new ISS();
+                    }
+                    // The client is made here, before step 2 may restore the leaderboard page,
+                    // which loads the scores through it.
+                    if (client == null)
+                    {
+                        client = new GameWS.GameServiceSoapClient();
                     }
 
                     InfoPanel.Margin = new Thickness(160, -40, 0, 0);
@@ -457,10 +463,6 @@ namespace Checkers
                     // message appears only on the first run.
                     if (ISS.firsttimerun == 0) { StartShowMessageGrid("\r\nWelcome to the first release of \r\nBackgammon Pro. \r\n\r\nMore features will be added in a few weeks.\n\rTouch 'Settings' to adjust your game preferences.\r\n\r\nEnjoy the game!", 24, 1); }
 
-                    if (client == null)
-                    {
-                        client = new GameWS.GameServiceSoapClient();
-                    }
                     UpdateOnlineScore();
                     LoadSettingsIntoSettingsPage();
 

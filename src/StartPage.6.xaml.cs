@@ -83,11 +83,11 @@ namespace Checkers
 
                         do
                         {
-                            // Random.Next has an exclusive upper bound, so these calls give 1 to 5
-                            // and a six is never thrown here. The loop repeats until the two
-                            // values differ, so black and white never tie on the opening throw.
-                            ISS.dice_value[0] = db = nxtRnd.Next(1, 6);
-                            ISS.dice_value[1] = dw = nxtRnd.Next(1, 6);
+                            // Random.Next has an exclusive upper bound, so these calls give 1 to 6.
+                            // The loop repeats until the two values differ, so black and white
+                            // never tie on the opening throw.
+                            ISS.dice_value[0] = db = nxtRnd.Next(1, 7);
+                            ISS.dice_value[1] = dw = nxtRnd.Next(1, 7);
                         } while (db == dw);
 
                         //unused dice is 0

@@ -153,16 +153,15 @@ namespace Checkers
             p1distance = Math.Abs(previoushumanrating - previousprogramrating);
 
             // p1ratio is the expected score of the lower-rated side. Example: a gap of 600 gives
-            // 1/10^(0.3+1), about 0.05, so p2ratio is about 0.95. Equal ratings give 0.1, not 0.5,
-            // because of the extra +1 in the exponent.
-            p1ratio = 1 / (Math.Pow(10, (p1distance * Math.Sqrt(algorithmictype) / 2000) + 1));
+            // 1/(10^0.3+1), about 0.33, so p2ratio is about 0.67. Equal ratings give 0.5.
+            p1ratio = 1 / (Math.Pow(10, p1distance * Math.Sqrt(algorithmictype) / 2000) + 1);
             p2ratio = 1 - p1ratio;
 
             humanreward = 0;
             
             // A favourite who wins gains the small share (p1ratio) and loses the large share
             // (p2ratio) on defeat. An underdog is treated the other way round. Example: with K=5
-            // and a 600-point gap, the favourite wins about 4*5*0.05 = 1 and loses about 19.
+            // and a 600-point gap, the favourite wins about 4*5*0.33 = 6 and loses about 13.
             if ((previoushumanrating >= previousprogramrating) & (winorlose == "win"))
             {
                 humanreward =  4 * kfactor * Math.Sqrt(algorithmictype) * (p1ratio);
@@ -432,7 +431,7 @@ namespace Checkers
                     return;
                 }
 
-                // In this dialog "No" runs ForceLoss (see NoMessageGridButtonClick) and "Yes" only
+                // In this dialog "Yes" runs ForceLoss (see YesMessageGridButtonClick) and "No" only
                 // closes the dialog.
                 StartShowMessageGrid("\n\r Are you sure you want to resign?\n\r\n\rThis will count as a loss in your rating", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, 2);
             }
@@ -460,12 +459,12 @@ namespace Checkers
         //MESSAGEGRID
         private void YesMessageGridButtonClick(object sender, RoutedEventArgs e)
         {
+            ForceLoss();
             StartHideMessageGrid();
         }
 
         private void NoMessageGridButtonClick(object sender, RoutedEventArgs e)
         {
-            ForceLoss();
             StartHideMessageGrid();
         }
 
@@ -758,6 +757,7 @@ namespace Checkers
                 AdControlGrid.Opacity = 0;
 
             InfoPanel.Margin = new Thickness(160, -40, 0, 0);
+            infopanelheight = -40;
 
 
             InfoPanel.Opacity = 1;

@@ -80,7 +80,7 @@ namespace Checkers
             {
                 ISS.nextrandomnumber = nxtRnd.Next(1, 500);
             }
-            s.AddOrUpdateValue("nxtrnd", 0);
+            s.AddOrUpdateValue("nxtrnd", ISS.nextrandomnumber);
             
             s.Save();
             
@@ -144,14 +144,14 @@ namespace Checkers
             if (MessageGrid.Opacity != 0)
             {
                 // A visible OK button means a plain message is showing; otherwise it is a yes/no
-                // prompt, and Back answers it as Yes.
+                // prompt, and Back answers it as No, so it never resigns a game.
                 if (MessageGridButtonOK.Opacity != 0)
                 {
                     OKMessageGridButtonClick(null,null);
                 }
                 else
                 {
-                    YesMessageGridButtonClick(null,null);
+                    NoMessageGridButtonClick(null,null);
                 }
                 if (e != null) { e.Cancel = true; }
             }
@@ -710,6 +710,25 @@ namespace Checkers
             }
             if (MovesFound == 0) { return bestmoveindex; }
 
+            // The player must use as many dice as possible, and when only one of two dice can be
+            // used, the higher one: the rows that use fewer dice, or the lower die, are dropped.
+            int mostdice = 0, highestdie = 0;
+            for (int v = 0; v < MovesFound; v++)
+            {
+                mostdice = Math.Max(mostdice, DiceUsedInMove(v));
+                highestdie = Math.Max(highestdie, MoveList[v, 1]);
+            }
+            int keptmoves = 0;
+            for (int v = 0; v < MovesFound; v++)
+            {
+                if (DiceUsedInMove(v) == mostdice && (mostdice > 1 || MoveList[v, 1] == highestdie))
+                {
+                    for (int column = 0; column < 9; column++) { MoveList[keptmoves, column] = MoveList[v, column]; }
+                    keptmoves++;
+                }
+            }
+            MovesFound = keptmoves;
+
             int chooseit = 0;
             
             if (turn == 1)
@@ -765,6 +784,15 @@ namespace Checkers
 
 
             return bestmoveindex;
+        }
+        private int DiceUsedInMove(int row)
+        {
+            int used = 0;
+            for (int column = 0; column < 8; column += 2)
+            {
+                if (MoveList[row, column] >= 0) { used++; }
+            }
+            return used;
         }
         /// <summary>
         /// Tries every chain of up to four moves of d1 from points 1 to 25, copying the board at
