@@ -181,7 +181,7 @@ namespace System.Windows
 
         /// <summary>
         /// Named elements print what they show; unnamed ones (pieces, counts) are told on the named
-        /// touch area they lie in, such as a point of the board.
+        /// touch area (a transparent rectangle) they lie in, such as a point of the board.
         /// </summary>
         void Walk(UIElement element, bool print)
         {
@@ -205,7 +205,8 @@ namespace System.Windows
             {
                 double tx, ty, tw, th;
                 Box(target, out tx, out ty, out tw, out th);
-                if (target.Name != null && Describe(target) == null && x >= tx && x < tx + tw && y >= ty && y < ty + th)
+                var area = target.Fill as SolidColorBrush;
+                if (target.Name != null && area != null && area.Color.A == 0 && x >= tx && x < tx + tw && y >= ty && y < ty + th)
                 {
                     if (!onTarget.ContainsKey(target)) onTarget[target] = new List<string>();
                     onTarget[target].Add(shown);

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+/// <summary>A user's ways through the app: settings by taps, and playing the human side of a game.</summary>
+static class Play
+{
+    /// <summary>Taps a setting on the settings page until it shows the wanted value.</summary>
+    public static void Setting(Device phone, string setting, string value)
+    {
+        phone.Do("tap Buttonsettings", "wait 100");
+        for (int i = 0; i < 5 && phone.Shown(setting + "T") != value; i++) phone.Do("tap " + setting + "T");
+        Assert.True(value == phone.Shown(setting + "T"), phone.Output);
+        phone.Do("tap BackButtonMaster", "wait 100");
+    }
+
+    /// <summary>From the title page: New Game, then Start Game, to the end of the opening throw.</summary>
+    public static void NewGame(Device phone)
+    {
+        phone.Do("tap NewScoredGameButton", "wait 500", "tap StartButton", "wait 3000");
+    }
+
+    /// <summary>
+    /// One thing a user would do now: close a message, press the start, pass or throw button,
+    /// tap a highlighted destination, or else a highlighted source; or wait. Returns false when
+    /// there was nothing to do.
+    /// </summary>
+    public static bool Step(Device phone)
+    {
+        var screen = phone.Screen();
+        string target = null;
+        if (screen.ContainsKey("MessageGridButtonOK")) target = "MessageGridButtonOK";
+        else if (screen.ContainsKey("StartText1")) target = "StartButton";
+        else if (screen.ContainsKey("ThrowDiceText1")) target = "ThrowDiceButton";
+        else if (screen.ContainsKey("pointbearoffblacktriangle")) target = "pointbearoffblack";
+        else if (screen.ContainsKey("pointbearoffwhitetriangle")) target = "pointbearoffwhite";
+        else target = screen.Keys.Where(k => k.StartsWith("triangle")).Select(k => "point" + k.Substring(8)).FirstOrDefault()
+            ?? screen.Where(e => e.Value.Contains(" outline ")).Select(e => e.Key.EndsWith("PlayerBar") ? "pointbar" : e.Key).FirstOrDefault();
+        if (target == null) { phone.Do("wait 500"); return false; }
+        phone.Do("tap " + target, "wait 700");
+        return true;
+    }
+
+    /// <summary>Plays until the game's result is shown and returns that message.</summary>
+    public static string ToTheEnd(Device phone)
+    {
+        for (int i = 0; i < 5000; i++)
+        {
+            string message = phone.Shown("MessageGridText1") ?? "";
+            if (message.Contains(" win") || message.Contains(" lost")) return message;
+            Assert.False(phone.Closed, phone.Output);
+            Step(phone);
+        }
+        Assert.True(false, "The game did not end: " + phone.Output);
+        return null;
+    }
+}
