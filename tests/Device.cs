@@ -81,14 +81,13 @@ public sealed class PageProbe : MarshalByRefObject
 
     static object Page { get { return ((ContentControl)Application.Current.RootVisual).Content; } }
 
-    /// <summary>Calls the page's method, or reads (no argument) or sets a field of the page or of ISS.</summary>
+    /// <summary>Calls the page's method, or reads (no argument) or sets a field of the page or, as "ISS.name", of ISS.</summary>
     public object Call(string member, object[] args)
     {
         var method = Page.GetType().GetMethod(member, All);
         if (method != null) return method.Invoke(Page, args);
-        object target = Page;
-        var field = Page.GetType().GetField(member, All);
-        if (field == null) { field = typeof(Checkers.ISS).GetField(member, All); target = null; }
+        object target = member.StartsWith("ISS.") ? null : Page;
+        var field = target == null ? typeof(Checkers.ISS).GetField(member.Substring(4)) : Page.GetType().GetField(member, All);
         if (args.Length == 0) return field.GetValue(target);
         field.SetValue(target, args[0]);
         return null;

@@ -21,6 +21,27 @@ static class Play
     }
 
     /// <summary>
+    /// Opens the board with New Game, then sets up a game in progress there: the checkers as
+    /// "point:count" pairs, the dice, whose turn (1 black, 2 white) and the board state the page
+    /// goes on from (14: the human's move starts, 11: the phone moves).
+    /// </summary>
+    public static void Position(Device phone, string black, string white, int[] dice, int turn, int state)
+    {
+        phone.Do("tap NewScoredGameButton", "wait 500");
+        phone.Probe.SetBoard(BoardTests.Points(black), BoardTests.Points(white));
+        phone.Call("ISS.dice_value", dice);
+        phone.Call("ISS.NextTurn", turn);
+        phone.Call("ISS.startedgame", true);
+        phone.Call("ISS.boardstate", state);
+        phone.Call("HideStartButton");
+        phone.Call("HideInfoPanel");
+        phone.Call("RedrawBoard");
+        phone.Call("DisplayPip");
+        phone.Call("PaintDice", dice[0], dice[1], dice[2], dice[3], turn, true);
+        phone.Do("wait 500");
+    }
+
+    /// <summary>
     /// One thing a user would do now: close a message, press the start, pass or throw button,
     /// tap a highlighted destination, or else a highlighted source; or wait. Returns false when
     /// there was nothing to do.

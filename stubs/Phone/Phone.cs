@@ -93,13 +93,13 @@ namespace Microsoft.Phone.Info
 {
     public static class DeviceExtendedProperties
     {
-        /// <summary>DeviceUniqueId is 20 bytes that stay the same on this machine.</summary>
+        /// <summary>DeviceUniqueId is 20 bytes that stay the same for this machine and storage folder, one phone.</summary>
         public static bool TryGetValue(string propertyName, out object propertyValue)
         {
             propertyValue = null;
             if (propertyName != "DeviceUniqueId") return false;
             using (var sha = SHA1.Create())
-                propertyValue = sha.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName));
+                propertyValue = sha.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName + System.IO.IsolatedStorage.IsolatedStorageSettings.Folder));
             return true;
         }
     }
@@ -187,12 +187,19 @@ namespace System.IO.IsolatedStorage
         readonly string file;
         readonly DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, object>));
 
+        internal static string Folder
+        {
+            get
+            {
+                return Path.GetFullPath(AppDomain.CurrentDomain.GetData("PhoneStorage") as string
+                    ?? Environment.GetEnvironmentVariable("PHONE_STORAGE")
+                    ?? Path.Combine(Application.Folder, "IsolatedStore"));
+            }
+        }
+
         IsolatedStorageSettings()
         {
-            string folder = AppDomain.CurrentDomain.GetData("PhoneStorage") as string
-                ?? Environment.GetEnvironmentVariable("PHONE_STORAGE")
-                ?? Path.Combine(Application.Folder, "IsolatedStore");
-            file = Path.Combine(folder, "ApplicationSettings.xml");
+            file = Path.Combine(Folder, "ApplicationSettings.xml");
             values = new Dictionary<string, object>();
             if (File.Exists(file))
                 using (var s = File.OpenRead(file))
