@@ -682,7 +682,9 @@ namespace Checkers
                         break;
                 }
             }
-            MoveList[MovesFound, 8] = (int)TempBoard.score;
+            // A scaled level 4 win (99999999 × 100) lies outside int, so it is held at the edge
+            // rather than cast, which would turn it into the worst score.
+            MoveList[MovesFound, 8] = (int)Math.Max(-999999999, Math.Min(999999999, TempBoard.score));
             MovesFound++;
         }
         /// <summary>

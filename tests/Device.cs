@@ -102,6 +102,22 @@ public sealed class PageProbe : MarshalByRefObject
         board.CalculateStats();
     }
 
+    /// <summary>The moves the page found (MoveList rows: four from/dice pairs, -1 unused, and the score).</summary>
+    public int[][] Moves()
+    {
+        int found = (int)Call("MovesFound", new object[0]);
+        var list = (int[,])Call("MoveList", new object[0]);
+        return Enumerable.Range(0, found).Select(r => Enumerable.Range(0, 9).Select(c => list[r, c]).ToArray()).ToArray();
+    }
+
+    /// <summary>Throws the page's dice for the player (1 black, 2 white) and returns the four values.</summary>
+    public int[] ThrowDice(int player)
+    {
+        var args = new object[] { 0, 0, 0, 0, player };
+        Page.GetType().GetMethod("ThrowDice", All).Invoke(Page, args);
+        return args.Take(4).Cast<int>().ToArray();
+    }
+
     public int[][] GetBoard()
     {
         var board = (Checkers.BackgammonBoard)Page.GetType().GetField("MainBoard", All).GetValue(Page);
