@@ -132,11 +132,11 @@ namespace Checkers
             {
                 string thischar = inputtext.Substring(i2, 1);
 
-                // These are culture-aware string comparisons, not ordinal ones, so which
-                // characters fall inside A–Z and a–z follows the current culture's sort order.
-                if ((string.Compare(thischar, "A") >= 0 & string.Compare(thischar, "Z") <= 0) |
-                    (string.Compare(thischar, "a") >= 0 & string.Compare(thischar, "z") <= 0) |
-                    (string.Compare(thischar, "0") >= 0 & string.Compare(thischar, "9") <= 0) |
+                // These are ordinal comparisons, so only the ASCII letters and digits fall inside
+                // A–Z, a–z and 0–9, whatever the current culture's sort order.
+                if ((string.CompareOrdinal(thischar, "A") >= 0 & string.CompareOrdinal(thischar, "Z") <= 0) |
+                    (string.CompareOrdinal(thischar, "a") >= 0 & string.CompareOrdinal(thischar, "z") <= 0) |
+                    (string.CompareOrdinal(thischar, "0") >= 0 & string.CompareOrdinal(thischar, "9") <= 0) |
                     ((thischar == "_") | (thischar == "-") | (thischar == ".") | (thischar == "(") | (thischar == ")") | (thischar == "!") | (thischar == "#") | (thischar == " ")))
                 {
                     C = C + thischar;

@@ -48,7 +48,9 @@ sealed class Device : IDisposable
     {
         var screen = new Dictionary<string, string>();
         string last = null;
-        foreach (var line in session.Execute("show").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+        string shown = session.Execute("show");
+        if (shown.Contains("Unhandled exception")) Output += shown;
+        foreach (var line in shown.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
         {
             int colon = line.IndexOf(": ", StringComparison.Ordinal);
             if (line.StartsWith("  ") && last != null) screen[last] += Environment.NewLine + line.Trim();
