@@ -116,9 +116,18 @@ namespace Checkers
         private int FindPossiblePlaceToMove(int frompoint, int trythistopoint)
         {
 
+            // A bear-off in one hop needs a move still in the list that bears off from this point
+            // with the die now played; otherwise the dice must take the checker home first.
+            bool bearoffinonehop = false;
+            for (int movenum = 0; movenum < MovesFound; movenum++)
+            {
+                if (MoveListValid[movenum] & MoveList[movenum, WhichDiceNumPlayingNow * 2 - 2] == frompoint &
+                    frompoint - MoveList[movenum, WhichDiceNumPlayingNow * 2 - 1] <= 0) { bearoffinonehop = true; }
+            }
+
             // The straight distance is tried first. frompoint - trythistopoint is the pip count,
             // for example 8 - 3 = 5, and it is used when a die matches.
-            if (ValidDice(frompoint - trythistopoint, trythistopoint)) return trythistopoint;
+            if (ValidDice(frompoint - trythistopoint, trythistopoint) & (trythistopoint != 0 | bearoffinonehop)) return trythistopoint;
 
             int lastPossibleMove = -1;
 
