@@ -26,6 +26,7 @@ sealed class Device : IDisposable
     {
         Storage = storage ?? Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid());
         domain = Host.CreateAppDomain(Path.Combine(Folder, "Checkers.dll"), Storage);
+        domain.SetData("PHONE_CLOCK_SPEED", "0");
         session = (Session)domain.CreateInstanceFromAndUnwrap(Path.Combine(Folder, "Phone.exe"), typeof(Session).FullName);
         if (bought) domain.DoCallBack(Buy);
         Output = session.Start();

@@ -8,29 +8,24 @@ public class GameTests
 {
     const string Opening = "6:5 8:3 13:5 24:2";
 
-    static Device Started()
-    {
-        var phone = new Device();
-        phone.Do("wait 3000", "tap MessageGridButtonOK", "wait 1000");
-        return phone;
-    }
-
     [Theory]
-    [InlineData("Level: Easy")]
-    [InlineData("Level: Learning")]
-    [InlineData("Level: Beginner")]
-    [InlineData("Level: Intermediate")]
-    public void AGameAgainstThePhoneEndsWithTheWinnerShown(string level)
+    [InlineData("Level: Easy", "Player: Black")]
+    [InlineData("Level: Learning", "Player: Black")]
+    [InlineData("Level: Beginner", "Player: Black")]
+    [InlineData("Level: Intermediate", "Player: Black")]
+    [InlineData("Level: Intermediate", "Player: White")]
+    public void AGameAgainstThePhoneEndsWithTheWinnerShown(string level, string colour)
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Setting(phone, "DifficultySetting", level);
+            Play.Setting(phone, "PlayerColorSetting", colour);
             Play.NewGame(phone);
             string result = Play.ToTheEnd(phone);
             var screen = phone.Screen();
             bool blackwon = screen["BlackPlayerPip"] == "0";
             Assert.True(blackwon || screen["WhitePlayerPip"] == "0");
-            Assert.StartsWith(blackwon ? "You win" : "You lost", result);
+            Assert.StartsWith(blackwon == (colour == "Player: Black") ? "You win" : "You lost", result);
             Assert.Equal(12, phone.Call("ISS.boardstate"));
             Assert.DoesNotContain("MessageBox", phone.Output);
         }
@@ -42,7 +37,7 @@ public class GameTests
     [InlineData("Game: Hypergammon", "Dice: Excel", "69")]
     public void ATwoPlayerGameOfEachTypeEndsWithTheWinnerShown(string type, string dice, string pips)
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Setting(phone, "PlayerNumSetting", "Players: 2");
             Play.Setting(phone, "TypeGameSetting", type);
@@ -59,7 +54,7 @@ public class GameTests
     [Fact]
     public void APlayerWithNoMovePassesToThePhone()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Position(phone, "25:1 6:14", "1:2 2:2 3:2 4:2 5:2 6:5", new[] { 3, 1, 0, 0 }, 1, 14);
             Assert.Equal("You cannot move, touch Pass to continue", phone.Shown("InfoPanelText1"));
@@ -75,7 +70,7 @@ public class GameTests
     [Fact]
     public void UndoPutsBackTheMovesOfTheTurn()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Position(phone, Opening, Opening, new[] { 3, 1, 0, 0 }, 1, 14);
             phone.Do("tap point08", "tap point05", "wait 1000");
@@ -85,6 +80,19 @@ public class GameTests
             Assert.Equal(3, phone.Probe.GetBoard()[0][8]);
             Assert.Equal("Images/Dice3b.png", phone.Shown("BlackDice2"));
             Assert.Contains("outline", phone.Shown("point08"));
+        }
+    }
+
+    [Fact]
+    public void TappingTheBearOffPlaysTheCheckerHomeFirstWhenBothDiceMustBeUsed()
+    {
+        using (var phone = Play.Started())
+        {
+            // 5-1 with black's 1 point held: 3 to off with the 5 alone would leave the 1 unplayed.
+            Play.Position(phone, "0:9 2:5 3:1", "1:13 24:2", new[] { 5, 1, 0, 0 }, 1, 14);
+            phone.Do("tap point03", "tap pointbearoffblack", "wait 3000");
+            Assert.Equal(BoardTests.Points("0:10 2:5"), phone.Probe.GetBoard()[0]);
+            Assert.DoesNotContain("MessageBox", phone.Output);
         }
     }
 
@@ -103,7 +111,7 @@ public class GameTests
     [Fact]
     public void AsManyDiceAsPossibleMustBeUsedAndTheHigherWhenOnlyOneCan()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             // 6-1: moving 4 to 3 first leaves no 6, but 8 to 7 to 1 uses both.
             var both = Moves(phone, "8:1 4:1", "23:2", 6, 1);
@@ -112,6 +120,8 @@ public class GameTests
             // 6-1: the 6 (8 to 2) or the 1 (8 to 7) can be played, never both: the 6 must be.
             var one = Moves(phone, "8:1", "24:2", 6, 1);
             Assert.All(one, m => Assert.Equal(new[] { 8, 6, -1, -1 }, m.Take(4)));
+            // 4-2 with one checker left on 3: bearing it off with the 4 ends the game, as 3 to 1 to off does.
+            Assert.Contains(Moves(phone, "0:14 3:1", "", 4, 2), m => m.Take(4).SequenceEqual(new[] { 3, 4, -1, -1 }));
             // Doubles: four moves when four can be made.
             Assert.All(Moves(phone, Opening, Opening, 6, 6), m => Assert.Equal(4, DiceUsed(m)));
         }
@@ -120,7 +130,7 @@ public class GameTests
     [Fact]
     public void ACheckerOnTheBarEntersBeforeAnyOtherMove()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             var moves = Moves(phone, "25:1 13:14", "5:2", 5, 3);
             Assert.NotEmpty(moves);
@@ -132,7 +142,7 @@ public class GameTests
     [Fact]
     public void BearingOffNeedsAllCheckersHomeAndAHigherDieOnlyTakesTheHighestChecker()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Assert.DoesNotContain(Moves(phone, "0:13 2:1 9:1", "", 2, 1), m => m[0] == 2 && m[1] == 2 || m[2] == 2 && m[3] == 2);
             var home = Moves(phone, "0:13 5:1 2:1", "", 6, 4);
@@ -144,7 +154,7 @@ public class GameTests
     [Fact]
     public void LandingOnABlotSendsItToTheBar()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             phone.Probe.SetBoard(BoardTests.Points(Opening), BoardTests.Points("19:1 13:5 8:3 6:5"));
             phone.Call("ISS.NextTurn", 1);
@@ -167,7 +177,7 @@ public class GameTests
     [Fact]
     public void EachDiceModeReadsItsTableAndBalancedMayRethrowTheDoublesOfTheSideAhead()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             var table = new byte[100000];
             for (int i = 0; i < table.Length; i++) table[i] = (byte)(i % 6 + 1);
@@ -194,7 +204,7 @@ public class GameTests
     [Fact]
     public void EachLevelTakesTheWinningBearOff()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             for (int level = 1; level <= 4; level++)
             {

@@ -9,17 +9,10 @@ using Xunit;
 /// <summary>The leaderboard, the name and country, and the score upload, through the service client and the server stand-in.</summary>
 public class LeaderboardTests
 {
-    static Device Started(string storage = null)
-    {
-        var phone = new Device(storage);
-        phone.Do("wait 3000", "tap MessageGridButtonOK", "wait 1000");
-        return phone;
-    }
-
     /// <summary>Starts the app and waits until its first upload, at start, has reached the server.</summary>
     static Device Started(Server server)
     {
-        var phone = Started();
+        var phone = Play.Started();
         Until(phone, () => server.Players.Any(p => p.Name.StartsWith("Player")));
         return phone;
     }
@@ -111,7 +104,7 @@ public class LeaderboardTests
                 phone.Do("tap ReloadLeaderboardButton");
                 Until(phone, () => List(phone).Any(row => row.Contains("Zo_#1 | Norway")));
             }
-            using (var phone = Started(storage))
+            using (var phone = Play.Started(storage))
             {
                 phone.Do("tap Buttontopscores", "wait 100");
                 Assert.Null(phone.Shown("NameBox"));
@@ -144,7 +137,7 @@ public class LeaderboardTests
     [Fact]
     public void WithTheServerDownTheListShowsTheErrorAndReloadFetchesAgain()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             phone.Do("tap Buttontopscores");
             Until(phone, () => List(phone).Length == 1);

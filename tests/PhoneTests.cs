@@ -4,17 +4,10 @@ using Xunit;
 /// <summary>The phone's own services: links, the trial mark, ads, sound and the back key.</summary>
 public class PhoneTests
 {
-    static Device Started(bool bought = false)
-    {
-        var phone = new Device(bought: bought);
-        phone.Do("wait 3000", "tap MessageGridButtonOK", "wait 1000");
-        return phone;
-    }
-
     [Fact]
     public void EachLinkWritesWhatThePhoneWouldOpen()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Assert.Contains("MarketplaceReviewTask", phone.Do("tap ILikeItButton"));
             Assert.Contains("MarketplaceSearchTask: Applications \"Talsarex Solbebex\"", phone.Do("tap GetMoreGamesButton"));
@@ -32,12 +25,12 @@ public class PhoneTests
     [Fact]
     public void TheTrialMarkShowsUnlessTheAppIsBought()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Assert.EndsWith(" 1.0fT", phone.Shown("AppName"));
             Assert.Equal("Trial version", phone.Shown("WarningText"));
         }
-        using (var phone = Started(bought: true))
+        using (var phone = Play.Started(bought: true))
         {
             Assert.EndsWith(" 1.0f", phone.Shown("AppName"));
             Assert.Null(phone.Shown("WarningText"));
@@ -47,13 +40,13 @@ public class PhoneTests
     [Fact]
     public void AMovePlaysItsSoundOnlyWithSoundOn()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Position(phone, "6:5 8:3 13:5 24:2", "6:5 8:3 13:5 24:2", new[] { 3, 1, 0, 0 }, 1, 14);
             string said = phone.Do("tap point08", "tap point05", "wait 1000");
             Assert.Contains("Sound: piecemove.wav", said);
         }
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Setting(phone, "SoundsSetting", "Sounds: Off");
             Play.Position(phone, "6:5 8:3 13:5 24:2", "6:5 8:3 13:5 24:2", new[] { 3, 1, 0, 0 }, 1, 14);

@@ -5,6 +5,14 @@ using Xunit;
 /// <summary>A user's ways through the app: settings by taps, and playing the human side of a game.</summary>
 static class Play
 {
+    /// <summary>Starts the app and closes the welcome message, if one shows.</summary>
+    public static Device Started(string storage = null, bool bought = false)
+    {
+        var phone = new Device(storage, bought);
+        phone.Do("wait 3000", "tap MessageGridButtonOK", "wait 1000");
+        return phone;
+    }
+
     /// <summary>Taps a setting on the settings page until it shows the wanted value.</summary>
     public static void Setting(Device phone, string setting, string value)
     {

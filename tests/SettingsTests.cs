@@ -5,23 +5,16 @@ using Xunit;
 /// <summary>Settings, resuming a game, the rating and the statistics.</summary>
 public class SettingsTests
 {
-    static Device Started(string storage = null)
-    {
-        var phone = new Device(storage);
-        phone.Do("wait 3000", "tap MessageGridButtonOK", "wait 1000");
-        return phone;
-    }
-
     [Fact]
     public void ASettingHoldsAfterARestart()
     {
         string storage;
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             storage = phone.Storage;
             Play.Setting(phone, "RandomSetting", "Dice: Excel");
         }
-        using (var phone = Started(storage))
+        using (var phone = Play.Started(storage))
         {
             phone.Do("tap Buttonsettings", "wait 100");
             Assert.Equal("Dice: Excel", phone.Shown("RandomSettingT"));
@@ -35,7 +28,7 @@ public class SettingsTests
         string storage;
         int[][] board;
         int[] dice;
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             storage = phone.Storage;
             Play.NewGame(phone);
@@ -44,7 +37,7 @@ public class SettingsTests
             dice = (int[])phone.Call("ISS.dice_value");
             phone.Do("back");
         }
-        using (var phone = Started(storage))
+        using (var phone = Play.Started(storage))
         {
             Assert.Equal("Resume Game", phone.Shown("ResumeGameText"));
             phone.Do("tap Buttonresume", "wait 500");
@@ -62,7 +55,7 @@ public class SettingsTests
     public void AScoredWinMovesTheRatingAndTheStatisticsWhichHoldAfterARestart()
     {
         string storage;
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             storage = phone.Storage;
             Play.Position(phone, "0:14 1:1", "0:2 6:13", new[] { 3, 1, 0, 0 }, 1, 14);
@@ -72,7 +65,7 @@ public class SettingsTests
             Assert.Equal("Your Rating: 1010", phone.Shown("HeaderRating"));
             Assert.Equal("1", phone.Shown("Won3"));
         }
-        using (var phone = Started(storage))
+        using (var phone = Play.Started(storage))
         {
             phone.Do("tap Buttonmyscores", "wait 100");
             var screen = phone.Screen();
@@ -86,7 +79,7 @@ public class SettingsTests
     [Fact]
     public void ResigningAsksFirstAndCountsALossWhileEndingAnUnscoredGameDropsIt()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.NewGame(phone);
             phone.Do("tap MessageGridButtonOK", "wait 1000", "back", "wait 100");
@@ -102,7 +95,7 @@ public class SettingsTests
             phone.Do("tap Buttonmyscores", "wait 100");
             Assert.Equal("1", phone.Shown("Lost3"));
         }
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.Setting(phone, "ScoredGame", "Rated: No");
             Play.NewGame(phone);
@@ -133,7 +126,7 @@ public class SettingsTests
             { "MatcheSetting", new[] { "Match Length: 1", "Match Length: 3", "Match Length: 5", "Match Length: 7" } },
             { "JacobySetting", new[] { "Jacoby: Off", "Jacoby: On" } },
         };
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             phone.Do("tap Buttonsettings", "wait 100");
             foreach (var cycle in cycles)
@@ -150,7 +143,7 @@ public class SettingsTests
     public void SixSettingsAreLockedWhileAGameIsInProgress()
     {
         string[] locked = { "DifficultySetting", "PlayerNumSetting", "CubeSetting", "PlayerColorSetting", "ScoredGame", "TypeGameSetting" };
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             Play.NewGame(phone);
             phone.Do("tap MessageGridButtonOK", "wait 1000", "back", "tap Buttonsettings", "wait 100");
@@ -172,7 +165,7 @@ public class SettingsTests
     [Fact]
     public void TheRatingMovesByTheExpectedScoreOfEachSide()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             // Each case: the player's rating, the phone's level, the result and the change.
             var cases = new[] { new object[] { 1500, 2, "win", 5 }, new object[] { 1500, 2, "lose", -14 },
@@ -191,7 +184,7 @@ public class SettingsTests
     [Fact]
     public void OnlyARatedBackgammonGameAgainstThePhoneAboveEasyIsScored()
     {
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             var scored = new Dictionary<string, object> { { "ISS.IsRatedGame", true }, { "ISS.typeofgame", 1 }, { "ISS.level", 2 }, { "ISS.numberplayers", 1 } };
             var unscored = new Dictionary<string, object> { { "ISS.IsRatedGame", false }, { "ISS.typeofgame", 3 }, { "ISS.level", 1 }, { "ISS.numberplayers", 2 } };
@@ -213,7 +206,7 @@ public class SettingsTests
         int seed;
         var black = BoardTests.Points("25:15");
         var white = BoardTests.Points("0:3 1:2 13:10");
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             storage = phone.Storage;
             seed = (int)phone.Call("ISS.nextrandomnumber");
@@ -224,7 +217,7 @@ public class SettingsTests
             phone.Call("LoadMainBoardFromIsolatedStorage");
             Assert.Equal(new[] { black, white }, phone.Probe.GetBoard());
         }
-        using (var phone = Started(storage))
+        using (var phone = Play.Started(storage))
             Assert.Equal(seed, phone.Call("ISS.nextrandomnumber"));
     }
 
@@ -232,13 +225,13 @@ public class SettingsTests
     public void TheAppStartsAgainOnTheLeaderboardPageItWasLeftOn()
     {
         string storage;
-        using (var phone = Started())
+        using (var phone = Play.Started())
         {
             storage = phone.Storage;
             Play.NewGame(phone);
             phone.Do("tap MessageGridButtonOK", "wait 1000", "back", "tap Buttontopscores", "wait 100");
         }
-        using (var phone = Started(storage))
+        using (var phone = Play.Started(storage))
         {
             Assert.DoesNotContain("Unhandled exception", phone.Output);
             Assert.Equal("Top Scores", phone.Shown("Headerstat1"));

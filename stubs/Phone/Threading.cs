@@ -2,6 +2,7 @@
 // DispatcherTimer ticks and CompositionTarget.Rendering runs once a frame, on a clock that the host
 // advances ("wait").
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Threading;
 using System.Windows.Media;
 
@@ -34,26 +35,35 @@ namespace System.Windows.Threading
             SynchronizationContext.SetSynchronizationContext(new UiContext(this));
         }
 
-        /// <summary>Runs what is queued, waiting up to the given real time for more to arrive.</summary>
-        internal void RunQueue(int waitMilliseconds = 0)
+        /// <summary>Runs what is queued, and what arrives until the real clock reaches the deadline.</summary>
+        internal void RunQueue(Stopwatch clock = null, double deadline = 0)
         {
             while (true)
             {
                 Action next;
                 lock (queue)
                 {
-                    if (queue.Count == 0 && (waitMilliseconds <= 0 || !Monitor.Wait(queue, waitMilliseconds))) return;
-                    if (queue.Count == 0) return;
+                    while (queue.Count == 0)
+                    {
+                        int left = clock == null ? 0 : (int)Math.Ceiling(deadline - clock.Elapsed.TotalMilliseconds);
+                        if (left <= 0 || !Monitor.Wait(queue, left)) return;
+                    }
                     next = queue.Dequeue();
                 }
                 next();
             }
         }
 
-        /// <summary>Moves the clock on, firing frames and timer ticks in time order.</summary>
+        /// <summary>
+        /// Moves the clock on, firing frames and timer ticks in time order, as fast as real time
+        /// passes (the PHONE_CLOCK_SPEED environment variable or the app domain's value of that
+        /// name sets how many times faster; 0 is as fast as it can), so replies from the network
+        /// come in while the phone waits.
+        /// </summary>
         internal void Advance(double milliseconds)
         {
-            double end = Now + milliseconds;
+            double start = Now, end = Now + milliseconds, speed = Speed;
+            var clock = Stopwatch.StartNew();
             RunQueue();
             while (true)
             {
@@ -62,6 +72,7 @@ namespace System.Windows.Threading
                     if (due == null || t.Due < due.Due) due = t;
                 double next = due != null && due.Due < nextFrame ? due.Due : nextFrame;
                 if (next > end) break;
+                if (speed > 0) RunQueue(clock, (next - start) / speed);
                 Now = next;
                 if (due != null && due.Due == next)
                 {
@@ -75,7 +86,17 @@ namespace System.Windows.Threading
                 }
                 RunQueue();
             }
+            if (speed > 0) RunQueue(clock, milliseconds / speed);
             Now = end;
+        }
+
+        static double Speed
+        {
+            get
+            {
+                string speed = AppDomain.CurrentDomain.GetData("PHONE_CLOCK_SPEED") as string ?? Environment.GetEnvironmentVariable("PHONE_CLOCK_SPEED");
+                return speed == null ? 1 : double.Parse(speed, System.Globalization.CultureInfo.InvariantCulture);
+            }
         }
 
         internal void Add(DispatcherTimer t) { if (!timers.Contains(t)) timers.Add(t); }
