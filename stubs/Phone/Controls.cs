@@ -29,11 +29,7 @@ namespace System.Windows.Controls
 
     public class Grid : Panel { }
 
-    public class Control : FrameworkElement
-    {
-        public double FontSize { get; set; }
-        public Brush Foreground { get; set; }
-    }
+    public class Control : FrameworkElement { }
 
     public class ContentControl : Control
     {
@@ -56,13 +52,11 @@ namespace System.Windows.Controls
         }
     }
 
-    public class UserControl : ContentControl { }
-
-    public class Page : UserControl
+    public class Page : ContentControl
     {
         protected virtual void OnNavigatedTo(Navigation.NavigationEventArgs e) { }
         protected virtual void OnNavigatedFrom(Navigation.NavigationEventArgs e) { }
-        internal void NavigatedTo(Uri uri) { OnNavigatedTo(new Navigation.NavigationEventArgs(uri)); }
+        internal void NavigatedTo() { OnNavigatedTo(new Navigation.NavigationEventArgs()); }
     }
 
     public class Button : ContentControl
@@ -194,7 +188,7 @@ namespace System.Windows.Media
 
 namespace System.Windows.Media.Imaging
 {
-    public enum BitmapCreateOptions { None, DelayCreation, IgnoreImageCache, BackgroundCreation }
+    public enum BitmapCreateOptions { None, DelayCreation }
 
     /// <summary>Keeps the image's address; nothing is decoded.</summary>
     public class BitmapImage : ImageSource

@@ -39,7 +39,7 @@ namespace Microsoft.Phone.Controls
                 xaml.Load(s);
             var page = (Page)Activator.CreateInstance(app.GetType(xaml.DocumentElement.GetAttribute("Class", XamlReader.X), true));
             Content = page;
-            page.NavigatedTo(source);
+            page.NavigatedTo();
             return true;
         }
     }
@@ -66,7 +66,7 @@ namespace Microsoft.Phone.Controls
 
 namespace Microsoft.Phone.Tasks
 {
-    public enum MarketplaceContentType { Applications, Music }
+    public enum MarketplaceContentType { Applications }
 
     public class WebBrowserTask
     {

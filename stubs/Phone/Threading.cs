@@ -26,7 +26,7 @@ namespace System.Windows.Threading
             lock (queue) { queue.Enqueue(a); Monitor.PulseAll(queue); }
         }
 
-        public bool CheckAccess() { return Thread.CurrentThread == thread; }
+        internal bool CheckAccess() { return Thread.CurrentThread == thread; }
 
         /// <summary>Makes the calling thread the UI thread, where service replies come back.</summary>
         internal void Attach()
@@ -127,21 +127,15 @@ namespace System.Windows.Threading
         internal double Due;
 
         public TimeSpan Interval { get; set; }
-        public bool IsEnabled { get; private set; }
         public event EventHandler Tick;
 
         public void Start()
         {
             Due = Dispatcher.Current.Now + Interval.TotalMilliseconds;
-            IsEnabled = true;
             Dispatcher.Current.Add(this);
         }
 
-        public void Stop()
-        {
-            IsEnabled = false;
-            Dispatcher.Current.Remove(this);
-        }
+        public void Stop() { Dispatcher.Current.Remove(this); }
 
         internal void RaiseTick() { Tick?.Invoke(this, EventArgs.Empty); }
     }

@@ -11,11 +11,11 @@ using System.Windows.Threading;
 namespace System.Windows
 {
     public enum Visibility { Visible, Collapsed }
-    public enum HorizontalAlignment { Left, Center, Right, Stretch }
-    public enum VerticalAlignment { Top, Center, Bottom, Stretch }
-    public enum TextAlignment { Center, Left, Right, Justify }
-    public enum TextWrapping { Wrap, NoWrap }
-    public enum MessageBoxResult { None, OK, Cancel, Yes, No }
+    public enum HorizontalAlignment { Stretch, Left }
+    public enum VerticalAlignment { Stretch, Top }
+    public enum TextAlignment { Left, Center }
+    public enum TextWrapping { NoWrap, Wrap }
+    public enum MessageBoxResult { OK }
 
     public struct Thickness
     {
@@ -152,11 +152,7 @@ namespace System.Windows.Resources
 
 namespace System.Windows.Navigation
 {
-    public class NavigationEventArgs : EventArgs
-    {
-        public NavigationEventArgs(Uri uri) { Uri = uri; }
-        public Uri Uri { get; private set; }
-    }
+    public class NavigationEventArgs : EventArgs { }
 }
 
 namespace System.Windows.Input
