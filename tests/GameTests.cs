@@ -52,7 +52,7 @@ public class GameTests
     }
 
     [Fact]
-    public void APlayerWithNoMovePassesToThePhone()
+    public void ASideWithNoMovePasses()
     {
         using (var phone = Play.Started())
         {
@@ -64,6 +64,31 @@ public class GameTests
             phone.Do("wait 5000");
             Assert.NotEqual(BoardTests.Points("1:2 2:2 3:2 4:2 5:2 6:5"), phone.Probe.GetBoard()[1]);
             Assert.Equal("Throw Dice", phone.Shown("ThrowDiceText1"));
+        }
+        using (var phone = Play.Started())
+        {
+            Play.Position(phone, "1:2 2:2 3:2 4:2 5:2 6:5", "25:1 6:14", new[] { 3, 1, 0, 0 }, 2, 11);
+            Assert.Equal("Phone Pass", phone.Shown("StartText1"));
+            phone.Do("tap StartButton");
+            Assert.Equal(1, phone.Call("ISS.NextTurn"));
+            Assert.Equal("Throw Dice", phone.Shown("ThrowDiceText1"));
+        }
+    }
+
+    [Theory]
+    [InlineData("0:2 6:13", "You win !!!", "Won3")]
+    [InlineData("6:15", "You win with gammon!!!", "WonG3")]
+    [InlineData("25:1 6:14", "You win with backgammon!!!", "WonB3")]
+    public void TheResultTellsAWinAGammonOrABackgammonAndCountsIt(string white, string result, string column)
+    {
+        using (var phone = Play.Started())
+        {
+            Play.Position(phone, "0:14 1:1", white, new[] { 3, 1, 0, 0 }, 1, 14);
+            phone.Do("tap point01", "tap pointbearoffblack", "wait 5000");
+            Assert.StartsWith(result, phone.Shown("MessageGridText1"));
+            Assert.Equal(12, phone.Call("ISS.boardstate"));
+            phone.Do("tap MessageGridButtonOK", "wait 1000", "back", "tap Buttonmyscores", "wait 100");
+            Assert.Equal("1", phone.Shown(column));
         }
     }
 

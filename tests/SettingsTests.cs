@@ -140,6 +140,23 @@ public class SettingsTests
     }
 
     [Fact]
+    public void WithNumbersAndHelpOffTheBoardShowsNeitherButMovesStillPlay()
+    {
+        using (var phone = Play.Started())
+        {
+            Play.Setting(phone, "NumberingSetting", "Numbers: Off");
+            Play.Setting(phone, "ShowHelpSetting", "Show Help: Off");
+            Play.Position(phone, "6:5 8:3 13:5 24:2", "6:5 8:3 13:5 24:2", new[] { 3, 1, 0, 0 }, 1, 14);
+            var screen = phone.Screen();
+            Assert.False(screen.ContainsKey("BoardNumbers1p1") || screen.ContainsKey("BlackPlayerPip") || screen.ContainsKey("BlackArrowImage"));
+            phone.Do("tap point08");
+            Assert.DoesNotContain(phone.Screen().Keys, k => k.StartsWith("triangle"));
+            phone.Do("tap point05", "wait 1000");
+            Assert.Equal(1, phone.Probe.GetBoard()[0][5]);
+        }
+    }
+
+    [Fact]
     public void SixSettingsAreLockedWhileAGameIsInProgress()
     {
         string[] locked = { "DifficultySetting", "PlayerNumSetting", "CubeSetting", "PlayerColorSetting", "ScoredGame", "TypeGameSetting" };
