@@ -1,47 +1,69 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Windows;
-using System.Windows.Controls;
-using Microsoft.Phone.Marketplace;
+using System.Runtime.Serialization;
+using System.Text;
 
 /// <summary>
-/// The app on the phone stand-in, in an app domain of its own, started as the host starts it: a
-/// test taps, types, waits and reads the screen as a user does. Closing it and starting another
-/// with the same storage is a restart.
+/// The app on the phone stand-in, run by the README's host (Phone.exe) in a process of its own:
+/// a test taps, types, waits and reads the screen as a user does, and may look into the phone's
+/// storage. Closing it and starting another with the same storage is a restart.
 /// </summary>
 sealed class Device : IDisposable
 {
-    static readonly string Folder = Path.GetDirectoryName(new Uri(typeof(Device).Assembly.CodeBase).LocalPath);
-    readonly AppDomain domain;
-    readonly Session session;
-    PageProbe probe;
+    public static readonly string Folder = Path.GetDirectoryName(new Uri(typeof(Device).Assembly.CodeBase).LocalPath);
+    const string Prompt = "\u0006";
+    readonly Process process;
 
     public readonly string Storage;
     public string Output = "";
 
+    /// <summary>Starts the host on the storage folder (a new, empty one by default); bought: through Program, which marks the app bought.</summary>
     public Device(string storage = null, bool bought = false)
     {
-        Storage = storage ?? Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid());
-        domain = Host.CreateAppDomain(Path.Combine(Folder, "Checkers.dll"), Storage);
-        domain.SetData("PHONE_CLOCK_SPEED", "0");
-        session = (Session)domain.CreateInstanceFromAndUnwrap(Path.Combine(Folder, "Phone.exe"), typeof(Session).FullName);
-        if (bought) domain.DoCallBack(Buy);
-        Output = session.Start();
+        Storage = storage ?? NewStorage();
+        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Folder, bought ? "Tests.exe" : "Phone.exe") + "\"")
+        {
+            UseShellExecute = false,
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            StandardOutputEncoding = Encoding.UTF8,
+        };
+        start.EnvironmentVariables["PHONE_STORAGE"] = Storage;
+        start.EnvironmentVariables["PHONE_CLOCK_SPEED"] = "0";
+        start.EnvironmentVariables["PHONE_PROMPT"] = Prompt;
+        process = Process.Start(start);
+        Output = Read();
     }
 
-    static void Buy() { LicenseInformation.SetBoughtForTest(true); }
+    public static string NewStorage() { return Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid()); }
 
-    public bool Closed { get { return session.Closed; } }
+    public bool Closed { get; private set; }
+
+    string Read()
+    {
+        var said = new StringBuilder();
+        string line;
+        while ((line = process.StandardOutput.ReadLine()) != null && line != Prompt) said.AppendLine(line);
+        if (line == null) Closed = true;
+        return said.ToString();
+    }
 
     /// <summary>Runs the commands and returns what they wrote.</summary>
     public string Do(params string[] commands)
     {
-        string said = string.Concat(commands.Select(c => session.Execute(c)));
+        var said = new StringBuilder();
+        foreach (var command in commands.TakeWhile(c => !Closed))
+        {
+            var input = new UTF8Encoding(false).GetBytes(command + "\n");
+            process.StandardInput.BaseStream.Write(input, 0, input.Length);
+            process.StandardInput.BaseStream.Flush();
+            said.Append(Read());
+        }
         Output += said;
-        return said;
+        return said.ToString();
     }
 
     /// <summary>The screen: each shown element's name and what it shows.</summary>
@@ -49,8 +71,7 @@ sealed class Device : IDisposable
     {
         var screen = new Dictionary<string, string>();
         string last = null;
-        string shown = session.Execute("show");
-        if (shown.Contains("Unhandled exception")) Output += shown;
+        string shown = Do("show");
         foreach (var line in shown.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
         {
             int colon = line.IndexOf(": ", StringComparison.Ordinal);
@@ -66,64 +87,61 @@ sealed class Device : IDisposable
         return Screen().TryGetValue(name, out value) ? value : null;
     }
 
-    /// <summary>Runs code on the page in the app's domain: a private member of the first commit's code, by name.</summary>
-    public object Call(string member, params object[] args) { return Probe.Call(member, args); }
-
-    public PageProbe Probe
+    /// <summary>
+    /// The checkers the board shows, black's and white's, each by its own point numbers (0 borne
+    /// off, 25 the bar): the pieces told on each board point, or the count shown there above five.
+    /// </summary>
+    public int[][] Board()
     {
-        get { return probe ?? (probe = (PageProbe)domain.CreateInstanceAndUnwrap(typeof(PageProbe).Assembly.FullName, typeof(PageProbe).FullName)); }
+        var board = new[] { new int[26], new int[26] };
+        foreach (var e in Screen())
+        {
+            if (e.Key.StartsWith("point") && e.Key.Length == 7)
+            {
+                int point = int.Parse(e.Key.Substring(5));
+                var parts = e.Value.Split(new[] { ", " }, StringSplitOptions.None);
+                int count = parts.Sum(p => p.Contains(" x") ? int.Parse(p.Substring(p.LastIndexOf(" x") + 2)) : 1);
+                int shown;
+                if (int.TryParse(parts.Last(), out shown)) count = shown;
+                if (e.Value.Contains("BlackPiece")) board[0][point] = count; else board[1][25 - point] = count;
+            }
+            int side = e.Key.StartsWith("Black") ? 0 : 1;
+            if (e.Key.EndsWith("PlayerBarText")) board[side][25] = int.Parse(e.Value);
+            if (e.Key.EndsWith("PlayerOutText")) board[side][0] = int.Parse(e.Value);
+        }
+        return board;
     }
 
-    public void Dispose() { AppDomain.Unload(domain); }
-}
-
-/// <summary>Reaches the page from inside the app's domain.</summary>
-public sealed class PageProbe : MarshalByRefObject
-{
-    const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-    static object Page { get { return ((ContentControl)Application.Current.RootVisual).Content; } }
-
-    /// <summary>Calls the page's method, or reads (no argument) or sets a field of the page or, as "ISS.name", of ISS.</summary>
-    public object Call(string member, object[] args)
+    /// <summary>A value in the phone's settings file, as the app last saved it.</summary>
+    public object Stored(string key)
     {
-        var method = Page.GetType().GetMethod(member, All);
-        if (method != null) return method.Invoke(Page, args);
-        object target = member.StartsWith("ISS.") ? null : Page;
-        var field = target == null ? typeof(Checkers.ISS).GetField(member.Substring(4)) : Page.GetType().GetField(member, All);
-        if (args.Length == 0) return field.GetValue(target);
-        field.SetValue(target, args[0]);
-        return null;
+        object value;
+        return Read(Storage).TryGetValue(key, out value) ? value : null;
     }
 
-    /// <summary>Puts the checkers on the page's board, as counts by point (0 borne off, 25 the bar).</summary>
-    public void SetBoard(int[] black, int[] white)
+    static readonly DataContractSerializer Settings = new DataContractSerializer(typeof(Dictionary<string, object>));
+
+    static Dictionary<string, object> Read(string storage)
     {
-        var board = (Checkers.BackgammonBoard)Page.GetType().GetField("MainBoard", All).GetValue(Page);
-        black.CopyTo(board.BlackPieces, 0);
-        white.CopyTo(board.WhitePieces, 0);
-        board.CalculateStats();
+        using (var file = File.OpenRead(Path.Combine(storage, "ApplicationSettings.xml")))
+            return (Dictionary<string, object>)Settings.ReadObject(file);
     }
 
-    /// <summary>The moves the page found (MoveList rows: four from/dice pairs, -1 unused, and the score).</summary>
-    public int[][] Moves()
+    /// <summary>Writes a phone's settings file, as if the app had saved these values.</summary>
+    public static void Write(string storage, Dictionary<string, object> values)
     {
-        int found = (int)Call("MovesFound", new object[0]);
-        var list = (int[,])Call("MoveList", new object[0]);
-        return Enumerable.Range(0, found).Select(r => Enumerable.Range(0, 9).Select(c => list[r, c]).ToArray()).ToArray();
+        Directory.CreateDirectory(storage);
+        using (var file = File.Create(Path.Combine(storage, "ApplicationSettings.xml")))
+            Settings.WriteObject(file, values);
     }
 
-    /// <summary>Throws the page's dice for the player (1 black, 2 white) and returns the four values.</summary>
-    public int[] ThrowDice(int player)
+    public void Dispose()
     {
-        var args = new object[] { 0, 0, 0, 0, player };
-        Page.GetType().GetMethod("ThrowDice", All).Invoke(Page, args);
-        return args.Take(4).Cast<int>().ToArray();
-    }
-
-    public int[][] GetBoard()
-    {
-        var board = (Checkers.BackgammonBoard)Page.GetType().GetField("MainBoard", All).GetValue(Page);
-        return new[] { board.BlackPieces, board.WhitePieces };
+        if (!process.HasExited)
+        {
+            process.StandardInput.Close();
+            if (!process.WaitForExit(10000)) process.Kill();
+        }
+        process.Dispose();
     }
 }

@@ -31,7 +31,7 @@ public class LeaderboardTests
         do
         {
             count = server.RequestCount;
-            Thread.Sleep(400);
+            Thread.Sleep(1000);
             phone.Do("wait 100");
         } while (count != server.RequestCount);
         return count;
@@ -71,7 +71,7 @@ public class LeaderboardTests
                 phone.Do("tap Buttontopscores");
                 Assert.Equal("Loading Leaderboard", phone.Shown("LoadingLeaderBoardWarning"));
                 Until(phone, () => List(phone).Length == 3);
-                string me = (string)phone.Call("ISS.PlayerName");
+                string me = (string)phone.Stored("TagName");
                 Assert.Equal(new[] { "1 | Ann | Norway | 1200 | Beginner I", "2 | " + me + " | . | 1000 | Learning", "3 | Bob | Chile | 900 | Beginner I" }, List(phone));
                 Assert.Equal("Your rating: 1000", phone.Shown("PlayerELOScore"));
             }
@@ -108,8 +108,8 @@ public class LeaderboardTests
             {
                 phone.Do("tap Buttontopscores", "wait 100");
                 Assert.Null(phone.Shown("NameBox"));
-                Assert.Equal("Zo_#1", phone.Call("ISS.PlayerName"));
-                Assert.Equal("Norway", phone.Call("ISS.CountryName"));
+                Assert.Equal("Zo_#1", phone.Stored("TagName"));
+                Assert.Equal("Norway", phone.Stored("Country"));
             }
         }
         finally { server.Stop(); }
@@ -122,11 +122,11 @@ public class LeaderboardTests
         server.Start(Server.DefaultPort);
         try
         {
-            using (var phone = Started(server))
+            using (var phone = Play.Resumed("0:14 1:1", "0:2 6:13", new[] { 3, 1, 0, 0 }, 1, 14))
             {
-                Play.Position(phone, "0:14 1:1", "0:2 6:13", new[] { 3, 1, 0, 0 }, 1, 14);
+                Until(phone, () => server.Players.Count == 1);
                 phone.Do("tap point01", "tap pointbearoffblack", "wait 5000");
-                Until(phone, () => server.Players.Count == 1 && server.Players[0].Rating == 1010);
+                Until(phone, () => server.Players[0].Rating == 1010);
                 Assert.Equal(1, server.Players[0].Experience);
                 Assert.Equal("Beginner I", server.Players[0].LevelText);
             }
@@ -171,7 +171,9 @@ public class LeaderboardTests
                     int before = Settled(phone, server);
                     phone.Do("type NameBox " + name, "tap NameCountryOKButton");
                     // A name change sends the name; only a real name (and country) also uploads the score and reloads.
-                    Assert.Equal(name == "Zed" ? before + 3 : before + 1, Settled(phone, server));
+                    int expected = before + (name == "Zed" ? 3 : 1);
+                    Until(phone, () => server.RequestCount >= expected);
+                    Assert.Equal(expected, Settled(phone, server));
                     phone.Do("tap ShowNameCountryGridButton");
                 }
                 Assert.Equal("Zed", server.Players.Single().Name);

@@ -40,18 +40,13 @@ public class PhoneTests
     [Fact]
     public void AMovePlaysItsSoundOnlyWithSoundOn()
     {
-        using (var phone = Play.Started())
+        const string opening = "6:5 8:3 13:5 24:2";
+        using (var phone = Play.Resumed(opening, opening, new[] { 3, 1, 0, 0 }, 1, 14))
+            Assert.Contains("Sound: piecemove.wav", phone.Do("tap point08", "tap point05", "wait 1000"));
+        using (var phone = Play.Resumed(opening, opening, new[] { 3, 1, 0, 0 }, 1, 14, "SoundOnOrOff", 2))
         {
-            Play.Position(phone, "6:5 8:3 13:5 24:2", "6:5 8:3 13:5 24:2", new[] { 3, 1, 0, 0 }, 1, 14);
             string said = phone.Do("tap point08", "tap point05", "wait 1000");
-            Assert.Contains("Sound: piecemove.wav", said);
-        }
-        using (var phone = Play.Started())
-        {
-            Play.Setting(phone, "SoundsSetting", "Sounds: Off");
-            Play.Position(phone, "6:5 8:3 13:5 24:2", "6:5 8:3 13:5 24:2", new[] { 3, 1, 0, 0 }, 1, 14);
-            string said = phone.Do("tap point08", "tap point05", "wait 1000");
-            Assert.Equal(3, phone.Probe.GetBoard()[0][5] + phone.Probe.GetBoard()[0][8]);
+            Assert.Equal(1, phone.Board()[0][5]);
             Assert.DoesNotContain("Sound:", said);
         }
     }

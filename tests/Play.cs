@@ -29,24 +29,27 @@ static class Play
     }
 
     /// <summary>
-    /// Opens the board with New Game, then sets up a game in progress there: the checkers as
+    /// A phone left in the middle of a game, started again: its storage holds the checkers as
     /// "point:count" pairs, the dice, whose turn (1 black, 2 white) and the board state the page
-    /// goes on from (14: the human's move starts, 11: the phone moves).
+    /// goes on from (14: the human's move starts, 11: the phone moves), with the board page open.
+    /// Settings follow as key, value pairs.
     /// </summary>
-    public static void Position(Device phone, string black, string white, int[] dice, int turn, int state)
+    public static Device Resumed(string black, string white, int[] dice, int turn, int state, params object[] settings)
     {
-        phone.Do("tap NewScoredGameButton", "wait 500");
-        phone.Probe.SetBoard(BoardTests.Points(black), BoardTests.Points(white));
-        phone.Call("ISS.dice_value", dice);
-        phone.Call("ISS.NextTurn", turn);
-        phone.Call("ISS.startedgame", true);
-        phone.Call("ISS.boardstate", state);
-        phone.Call("HideStartButton");
-        phone.Call("HideInfoPanel");
-        phone.Call("RedrawBoard");
-        phone.Call("DisplayPip");
-        phone.Call("PaintDice", dice[0], dice[1], dice[2], dice[3], turn, true);
-        phone.Do("wait 500");
+        var values = new Dictionary<string, object>
+        {
+            { "Version", "1.0f" }, { "DeviceId", "RND1" }, { "TagName", "Player1" }, { "Country", "." }, { "1strun", 1 },
+            { "startedgame", true }, { "pagestatus", (byte)4 }, { "boardstate", state }, { "nxtturn", turn },
+            { "dice0", dice[0] }, { "dice1", dice[1] }, { "dice2", dice[2] }, { "dice3", dice[3] },
+            { "B_", string.Concat(BoardTests.Points(black).Select(n => n.ToString("X"))) },
+            { "W_", string.Concat(BoardTests.Points(white).Select(n => n.ToString("X"))) },
+        };
+        for (int i = 0; i < settings.Length; i += 2) values[(string)settings[i]] = settings[i + 1];
+        string storage = Device.NewStorage();
+        Device.Write(storage, values);
+        var phone = new Device(storage);
+        phone.Do("wait 3000");
+        return phone;
     }
 
     /// <summary>

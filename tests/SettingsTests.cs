@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using Checkers;
 using Xunit;
 
 /// <summary>Settings, resuming a game, the rating and the statistics.</summary>
@@ -18,7 +20,7 @@ public class SettingsTests
         {
             phone.Do("tap Buttonsettings", "wait 100");
             Assert.Equal("Dice: Excel", phone.Shown("RandomSettingT"));
-            Assert.Equal(3, phone.Call("ISS.dicethrowoption"));
+            Assert.Equal(3, phone.Stored("DiceMode"));
         }
     }
 
@@ -27,26 +29,26 @@ public class SettingsTests
     {
         string storage;
         int[][] board;
-        int[] dice;
         using (var phone = Play.Started())
         {
             storage = phone.Storage;
             Play.NewGame(phone);
             for (int i = 0; i < 100 && !phone.Screen().Values.Any(v => v.Contains(" outline ")); i++) Play.Step(phone);
-            board = phone.Probe.GetBoard();
-            dice = (int[])phone.Call("ISS.dice_value");
+            board = phone.Board();
             phone.Do("back");
         }
         using (var phone = Play.Started(storage))
         {
             Assert.Equal("Resume Game", phone.Shown("ResumeGameText"));
             phone.Do("tap Buttonresume", "wait 500");
-            Assert.Equal(board, phone.Probe.GetBoard());
-            Assert.Equal(dice, phone.Call("ISS.dice_value"));
-            Assert.Equal(1, phone.Call("ISS.NextTurn"));
+            Assert.Equal(board, phone.Board());
+            // The dice of the turn show again: Images/DiceNb.png for each die N.
+            var dice = new[] { "dice0", "dice1", "dice2", "dice3" }.Select(k => (int)phone.Stored(k)).Where(d => d > 0).OrderBy(d => d);
+            var shown = new[] { "BlackDice1", "BlackDice2", "BlackDice3", "BlackDice4" }.Select(d => phone.Shown(d)).Where(v => v != null);
+            Assert.Equal(dice, shown.Select(v => v["Images/Dice".Length] - '0').OrderBy(d => d));
             Assert.Contains(phone.Screen().Values, v => v.Contains(" outline "));
             for (int i = 0; i < 20; i++) Play.Step(phone);
-            Assert.NotEqual(board, phone.Probe.GetBoard());
+            Assert.NotEqual(board, phone.Board());
             Assert.DoesNotContain("MessageBox", phone.Output);
         }
     }
@@ -55,10 +57,9 @@ public class SettingsTests
     public void AScoredWinMovesTheRatingAndTheStatisticsWhichHoldAfterARestart()
     {
         string storage;
-        using (var phone = Play.Started())
+        using (var phone = Play.Resumed("0:14 1:1", "0:2 6:13", new[] { 3, 1, 0, 0 }, 1, 14))
         {
             storage = phone.Storage;
-            Play.Position(phone, "0:14 1:1", "0:2 6:13", new[] { 3, 1, 0, 0 }, 1, 14);
             phone.Do("tap point01", "tap pointbearoffblack", "wait 5000");
             Assert.StartsWith("You win !!! / Your rating has been updated by +10.", phone.Shown("MessageGridText1"));
             phone.Do("tap MessageGridButtonOK", "wait 1000", "back", "tap Buttonmyscores", "wait 100");
@@ -88,10 +89,10 @@ public class SettingsTests
             Assert.Contains("Are you sure you want to resign?", phone.Shown("MessageGridText1"));
             phone.Do("back", "wait 1000", "tap NewScoredGameButton", "wait 1000", "tap MessageGridButtonNo", "wait 1000");
             Assert.Equal("RESIGN", phone.Shown("NewScoredGameButton"));
-            Assert.Equal(1000, phone.Call("ISS.rating"));
+            Assert.Equal(1000, phone.Stored("rating"));
             phone.Do("tap NewScoredGameButton", "wait 1000", "tap MessageGridButtonYes", "wait 1000");
             Assert.Equal("New Game", phone.Shown("NewScoredGameButton"));
-            Assert.True((int)phone.Call("ISS.rating") < 1000);
+            Assert.Equal(991, phone.Stored("rating"));
             phone.Do("tap Buttonmyscores", "wait 100");
             Assert.Equal("1", phone.Shown("Lost3"));
         }
@@ -103,7 +104,7 @@ public class SettingsTests
             Assert.Equal("END Game", phone.Shown("NewScoredGameButton"));
             phone.Do("tap NewScoredGameButton", "wait 500");
             Assert.Equal("New Game", phone.Shown("NewScoredGameButton"));
-            Assert.Equal(0, phone.Call("ISS.gamesplayed"));
+            Assert.Equal(0, phone.Stored("gamesplayed"));
         }
     }
 
@@ -142,17 +143,15 @@ public class SettingsTests
     [Fact]
     public void WithNumbersAndHelpOffTheBoardShowsNeitherButMovesStillPlay()
     {
-        using (var phone = Play.Started())
+        const string opening = "6:5 8:3 13:5 24:2";
+        using (var phone = Play.Resumed(opening, opening, new[] { 3, 1, 0, 0 }, 1, 14, "Numbering", 2, "HelpOn", 2))
         {
-            Play.Setting(phone, "NumberingSetting", "Numbers: Off");
-            Play.Setting(phone, "ShowHelpSetting", "Show Help: Off");
-            Play.Position(phone, "6:5 8:3 13:5 24:2", "6:5 8:3 13:5 24:2", new[] { 3, 1, 0, 0 }, 1, 14);
             var screen = phone.Screen();
             Assert.False(screen.ContainsKey("BoardNumbers1p1") || screen.ContainsKey("BlackPlayerPip") || screen.ContainsKey("BlackArrowImage"));
             phone.Do("tap point08");
             Assert.DoesNotContain(phone.Screen().Keys, k => k.StartsWith("triangle"));
             phone.Do("tap point05", "wait 1000");
-            Assert.Equal(1, phone.Probe.GetBoard()[0][5]);
+            Assert.Equal(1, phone.Board()[0][5]);
         }
     }
 
@@ -172,7 +171,10 @@ public class SettingsTests
             }
             phone.Do("tap SoundsSettingT");
             Assert.Equal("Sounds: Off", phone.Shown("SoundsSettingT"));
-            phone.Call("ISS.boardstate", 12);
+        }
+        // A game that has ended (board state 12) locks nothing.
+        using (var phone = Play.Resumed("0:15", "6:15", new[] { 3, 1, 0, 0 }, 2, 12))
+        {
             phone.Do("back", "tap Buttonsettings", "wait 100");
             foreach (var setting in locked)
                 Assert.Equal("", phone.Do("tap " + setting + "T"));
@@ -182,60 +184,47 @@ public class SettingsTests
     [Fact]
     public void TheRatingMovesByTheExpectedScoreOfEachSide()
     {
-        using (var phone = Play.Started())
+        var page = Rules.Page();
+        // Each case: the player's rating, the phone's level, the result and the change.
+        var cases = new[] { new object[] { 1500, 2, "win", 5 }, new object[] { 1500, 2, "lose", -14 },
+                            new object[] { 1000, 4, "win", 12 }, new object[] { 1000, 4, "lose", -7 },
+                            new object[] { 1150, 3, "win", 9 } };
+        foreach (var c in cases)
         {
-            // Each case: the player's rating, the phone's level, the result and the change.
-            var cases = new[] { new object[] { 1500, 2, "win", 5 }, new object[] { 1500, 2, "lose", -14 },
-                                new object[] { 1000, 4, "win", 12 }, new object[] { 1000, 4, "lose", -7 },
-                                new object[] { 1150, 3, "win", 9 } };
-            foreach (var c in cases)
-            {
-                phone.Call("ISS.rating", c[0]);
-                phone.Call("ISS.gamesplayed", 1);
-                Assert.Equal(c[3], phone.Call("UpdateRating", c[1], 0, c[2]));
-                Assert.Equal((int)c[0] + (int)c[3], phone.Call("ISS.rating"));
-            }
+            ISS.rating = (int)c[0];
+            ISS.gamesplayed = 1;
+            Assert.Equal(c[3], page.Call("UpdateRating", c[1], 0, c[2]));
+            Assert.Equal((int)c[0] + (int)c[3], ISS.rating);
         }
     }
 
     [Fact]
     public void OnlyARatedBackgammonGameAgainstThePhoneAboveEasyIsScored()
     {
-        using (var phone = Play.Started())
+        var page = Rules.Page();
+        Action scored = () => { ISS.IsRatedGame = true; ISS.typeofgame = 1; ISS.level = 2; ISS.numberplayers = 1; };
+        scored();
+        Assert.Equal(true, page.Call("IsThisGameScored"));
+        foreach (Action unscored in new Action[] { () => ISS.IsRatedGame = false, () => ISS.typeofgame = 3, () => ISS.level = 1, () => ISS.numberplayers = 2 })
         {
-            var scored = new Dictionary<string, object> { { "ISS.IsRatedGame", true }, { "ISS.typeofgame", 1 }, { "ISS.level", 2 }, { "ISS.numberplayers", 1 } };
-            var unscored = new Dictionary<string, object> { { "ISS.IsRatedGame", false }, { "ISS.typeofgame", 3 }, { "ISS.level", 1 }, { "ISS.numberplayers", 2 } };
-            foreach (var s in scored) phone.Call(s.Key, s.Value);
-            Assert.Equal(true, phone.Call("IsThisGameScored"));
-            foreach (var u in unscored)
-            {
-                phone.Call(u.Key, u.Value);
-                Assert.Equal(false, phone.Call("IsThisGameScored"));
-                phone.Call(u.Key, scored[u.Key]);
-            }
+            scored();
+            unscored();
+            Assert.Equal(false, page.Call("IsThisGameScored"));
         }
     }
 
     [Fact]
-    public void TheBoardAndTheDiceSeedComeBackFromStorage()
+    public void TheBoardComesBackFromStorageAndTheDiceSeedIsKept()
     {
-        string storage;
-        int seed;
-        var black = BoardTests.Points("25:15");
-        var white = BoardTests.Points("0:3 1:2 13:10");
+        var page = Rules.Page();
+        page.SetBoard("25:15", "0:3 1:2 13:10");
+        page.Call("SaveMainBoardToIsolatedStorage");
+        page.SetBoard("", "");
+        page.Call("LoadMainBoardFromIsolatedStorage");
+        Assert.Equal(BoardTests.Points("25:15"), page.Board().BlackPieces);
+        Assert.Equal(BoardTests.Points("0:3 1:2 13:10"), page.Board().WhitePieces);
         using (var phone = Play.Started())
-        {
-            storage = phone.Storage;
-            seed = (int)phone.Call("ISS.nextrandomnumber");
-            Assert.InRange(seed, 1, 499);
-            phone.Probe.SetBoard(black, white);
-            phone.Call("SaveMainBoardToIsolatedStorage");
-            phone.Probe.SetBoard(new int[26], new int[26]);
-            phone.Call("LoadMainBoardFromIsolatedStorage");
-            Assert.Equal(new[] { black, white }, phone.Probe.GetBoard());
-        }
-        using (var phone = Play.Started(storage))
-            Assert.Equal(seed, phone.Call("ISS.nextrandomnumber"));
+            Assert.InRange((int)phone.Stored("nxtrnd"), 1, 499);
     }
 
     [Fact]

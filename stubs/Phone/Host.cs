@@ -2,6 +2,7 @@
 // is the app's ServiceReferences.ClientConfig, creates its App, navigates the frame to the page the
 // app's WMAppManifest.xml names, and runs the UI loop. Standard input is the touch screen and keys:
 //   tap NAME | type NAME TEXT | pick NAME INDEX | back | wait MS | show
+// The environment may set PHONE_STORAGE (the settings folder), PHONE_CLOCK_SPEED and PHONE_PROMPT.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -36,12 +37,21 @@ namespace System.Windows
                 string app = args.Length > 0 ? args[0] : Path.Combine(Path.GetDirectoryName(typeof(Host).Assembly.Location), "Checkers.dll");
                 return CreateAppDomain(Path.GetFullPath(app), null).ExecuteAssembly(typeof(Host).Assembly.Location, args);
             }
+            // PHONE_PROMPT, if set, is written on a line of its own whenever the phone waits for input.
+            string prompt = Environment.GetEnvironmentVariable("PHONE_PROMPT");
             var session = new Session();
             Console.Write(session.Start());
             string line;
-            while (!session.Closed && (line = Console.ReadLine()) != null)
+            while (!session.Closed && (prompt == null || Prompt(prompt)) && (line = Console.ReadLine()) != null)
                 Console.Write(session.Execute(line));
             return 0;
+        }
+
+        static bool Prompt(string prompt)
+        {
+            Console.WriteLine(prompt);
+            Console.Out.Flush();
+            return true;
         }
 
         /// <summary>An app domain for the app: its settings file and, if given, its storage folder.</summary>
