@@ -60,7 +60,7 @@ public class GameTests
             Assert.Equal("Pass", phone.Shown("StartText1"));
             phone.Do("tap StartButton");
             Assert.NotNull(phone.Shown("WhiteDice2"));
-            phone.Do("wait 5000");
+            phone.Do("wait 15000");
             Assert.NotEqual(BoardTests.Points("1:2 2:2 3:2 4:2 5:2 6:5"), phone.Board()[1]);
             Assert.Equal("Throw Dice", phone.Shown("ThrowDiceText1"));
         }

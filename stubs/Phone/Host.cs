@@ -71,7 +71,7 @@ namespace System.Windows
     }
 
     /// <summary>The running app in this app domain, driven one command at a time.</summary>
-    public sealed class Session : MarshalByRefObject
+    public sealed class Session
     {
         PhoneApplicationPage page;
         TextBox focused;
@@ -95,8 +95,6 @@ namespace System.Windows
                 page = (PhoneApplicationPage)frame.Content;
             });
         }
-
-        public override object InitializeLifetimeService() { return null; }
 
         /// <summary>Runs one command and returns what it wrote.</summary>
         public string Execute(string command)
