@@ -17,6 +17,14 @@ public class LeaderboardTests
         return phone;
     }
 
+    static void WithServer(Action<Server> test)
+    {
+        var server = new Server();
+        server.Start(Server.DefaultPort);
+        try { test(server); }
+        finally { server.Stop(); }
+    }
+
     /// <summary>Lets time pass until the condition holds: replies come back on the network's own time.</summary>
     static void Until(Device phone, Func<bool> condition)
     {
@@ -60,9 +68,7 @@ public class LeaderboardTests
     [Fact]
     public void TopScoresShowsThePlayersBestRatingFirst()
     {
-        var server = new Server();
-        server.Start(Server.DefaultPort);
-        try
+        WithServer(server =>
         {
             Submit("a", "Ann", "Norway", 1200);
             Submit("b", "Bob", "Chile", 900);
@@ -75,16 +81,13 @@ public class LeaderboardTests
                 Assert.Equal(new[] { "1 | Ann | Norway | 1200 | Beginner I", "2 | " + me + " | . | 1000 | Learning", "3 | Bob | Chile | 900 | Beginner I" }, List(phone));
                 Assert.Equal("Your rating: 1000", phone.Shown("PlayerELOScore"));
             }
-        }
-        finally { server.Stop(); }
+        });
     }
 
     [Fact]
     public void TheNameAndCountryAreCleanedKeptAndSentToTheServer()
     {
-        var server = new Server();
-        server.Start(Server.DefaultPort);
-        try
+        WithServer(server =>
         {
             string storage;
             var countries = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Device).Assembly.CodeBase).LocalPath), "Data", "Countries.xml"));
@@ -111,16 +114,13 @@ public class LeaderboardTests
                 Assert.Equal("Zo_#1", phone.Stored("TagName"));
                 Assert.Equal("Norway", phone.Stored("Country"));
             }
-        }
-        finally { server.Stop(); }
+        });
     }
 
     [Fact]
     public void AScoredResultIsUploaded()
     {
-        var server = new Server();
-        server.Start(Server.DefaultPort);
-        try
+        WithServer(server =>
         {
             using (var phone = Play.Resumed("0:14 1:1", "0:2 6:13", new[] { 3, 1, 0, 0 }, 1, 14))
             {
@@ -130,8 +130,7 @@ public class LeaderboardTests
                 Assert.Equal(1, server.Players[0].Experience);
                 Assert.Equal("Beginner I", server.Players[0].LevelText);
             }
-        }
-        finally { server.Stop(); }
+        });
     }
 
     [Fact]
@@ -143,24 +142,19 @@ public class LeaderboardTests
             Until(phone, () => List(phone).Length == 1);
             Assert.Equal("|  | (Try again later) | 0 | *** Network Error ***", List(phone)[0]);
             Assert.Equal("Reload", phone.Shown("ReloadLeaderboardText1"));
-            var server = new Server();
-            server.Start(Server.DefaultPort);
-            try
+            WithServer(server =>
             {
                 phone.Do("tap NameCountryOKButton", "tap ReloadLeaderboardButton");
                 Until(phone, () => List(phone)[0].Contains("No players found"));
                 Assert.Equal("|  | (Try again later) | 0 | *** No players found ***", List(phone).Single());
-            }
-            finally { server.Stop(); }
+            });
         }
     }
 
     [Fact]
     public void AnEmptyDotOrPlayerNameIsNotUploaded()
     {
-        var server = new Server();
-        server.Start(Server.DefaultPort);
-        try
+        WithServer(server =>
         {
             using (var phone = Started(server))
             {
@@ -178,7 +172,6 @@ public class LeaderboardTests
                 }
                 Assert.Equal("Zed", server.Players.Single().Name);
             }
-        }
-        finally { server.Stop(); }
+        });
     }
 }
