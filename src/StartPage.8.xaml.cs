@@ -714,16 +714,20 @@ namespace Checkers
 
             // The player must use as many dice as possible, and when only one of two dice can be
             // used, the higher one: the rows that use fewer dice, or the lower die, are dropped.
-            int mostdice = 0, highestdie = 0, alldice = (dice_value[0] == dice_value[1]) ? 4 : 2;
+            int mostdice = 0, highestdie = 0, alldice = (dice_value[0] == dice_value[1]) ? 4 : 2, onboard = 0;
+            for (int point = 1; point <= 25; point++)
+            {
+                onboard += (turn == 1) ? MainBoard.BlackPieces[point] : MainBoard.WhitePieces[point];
+            }
             for (int v = 0; v < MovesFound; v++)
             {
-                mostdice = Math.Max(mostdice, DiceUsedInMove(v, turn, alldice));
+                mostdice = Math.Max(mostdice, DiceUsedInMove(v, onboard, alldice));
                 highestdie = Math.Max(highestdie, MoveList[v, 1]);
             }
             int keptmoves = 0;
             for (int v = 0; v < MovesFound; v++)
             {
-                if (DiceUsedInMove(v, turn, alldice) == mostdice && (mostdice > 1 || MoveList[v, 1] == highestdie))
+                if (DiceUsedInMove(v, onboard, alldice) == mostdice && (mostdice > 1 || MoveList[v, 1] == highestdie))
                 {
                     for (int column = 0; column < 9; column++) { MoveList[keptmoves, column] = MoveList[v, column]; }
                     keptmoves++;
@@ -787,17 +791,13 @@ namespace Checkers
 
             return bestmoveindex;
         }
-        private int DiceUsedInMove(int row, int turn, int alldice)
+        private int DiceUsedInMove(int row, int onboard, int alldice)
         {
-            int used = 0, borneoff = 0, onboard = 0;
+            int used = 0, borneoff = 0;
             for (int column = 0; column < 8; column += 2)
             {
                 if (MoveList[row, column] >= 0) { used++; }
                 if (MoveList[row, column] >= 0 && MoveList[row, column] - MoveList[row, column + 1] <= 0) { borneoff++; }
-            }
-            for (int point = 1; point <= 25; point++)
-            {
-                onboard += (turn == 1) ? MainBoard.BlackPieces[point] : MainBoard.WhitePieces[point];
             }
             // A move that bears off the last checkers has used all the dice it could.
             return (borneoff == onboard) ? alldice : used;

@@ -119,7 +119,7 @@ namespace Checkers
             // A bear-off in one hop needs a move still in the list that bears off from this point
             // with the die now played; otherwise the dice must take the checker home first.
             bool bearoffinonehop = false;
-            for (int movenum = 0; movenum < MovesFound; movenum++)
+            for (int movenum = 0; trythistopoint == 0 && movenum < MovesFound; movenum++)
             {
                 if (MoveListValid[movenum] & MoveList[movenum, WhichDiceNumPlayingNow * 2 - 2] == frompoint &
                     frompoint - MoveList[movenum, WhichDiceNumPlayingNow * 2 - 1] <= 0) { bearoffinonehop = true; }
