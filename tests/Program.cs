@@ -11,7 +11,7 @@ static class Program
 {
     static int Main(string[] args)
     {
-        var domain = Host.CreateAppDomain(Path.Combine(Device.Folder, "Checkers.dll"), null);
+        var domain = Host.CreateAppDomain(Path.Combine(Device.Folder, "Checkers.dll"));
         string phone = Path.Combine(Device.Folder, "Phone.exe");
         domain.CreateInstanceFrom(phone, typeof(Session).FullName);
         domain.DoCallBack(Buy);

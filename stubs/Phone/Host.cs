@@ -35,7 +35,7 @@ namespace System.Windows
             if (AppDomain.CurrentDomain.GetData("PhoneApp") == null)
             {
                 string app = args.Length > 0 ? args[0] : Path.Combine(Path.GetDirectoryName(typeof(Host).Assembly.Location), "Checkers.dll");
-                return CreateAppDomain(Path.GetFullPath(app), null).ExecuteAssembly(typeof(Host).Assembly.Location, args);
+                return CreateAppDomain(Path.GetFullPath(app)).ExecuteAssembly(typeof(Host).Assembly.Location, args);
             }
             // PHONE_PROMPT, if set, is written on a line of its own whenever the phone waits for input.
             string prompt = Environment.GetEnvironmentVariable("PHONE_PROMPT");
@@ -54,8 +54,8 @@ namespace System.Windows
             return true;
         }
 
-        /// <summary>An app domain for the app: its settings file and, if given, its storage folder.</summary>
-        public static AppDomain CreateAppDomain(string appAssembly, string storageFolder)
+        /// <summary>An app domain for the app, whose settings file is the app's ServiceReferences.ClientConfig.</summary>
+        public static AppDomain CreateAppDomain(string appAssembly)
         {
             string folder = Path.GetDirectoryName(appAssembly);
             var setup = new AppDomainSetup
@@ -65,7 +65,6 @@ namespace System.Windows
             };
             var domain = AppDomain.CreateDomain("phone", null, setup);
             domain.SetData("PhoneApp", appAssembly);
-            if (storageFolder != null) domain.SetData("PhoneStorage", storageFolder);
             return domain;
         }
     }

@@ -56,8 +56,8 @@ namespace System.Windows.Threading
 
         /// <summary>
         /// Moves the clock on, firing frames and timer ticks in time order, as fast as real time
-        /// passes (the PHONE_CLOCK_SPEED environment variable or the app domain's value of that
-        /// name sets how many times faster; 0 is as fast as it can), so replies from the network
+        /// passes (the PHONE_CLOCK_SPEED environment variable sets how many times faster; 0 is as
+        /// fast as it can), so replies from the network
         /// come in while the phone waits.
         /// </summary>
         internal void Advance(double milliseconds)
@@ -94,7 +94,7 @@ namespace System.Windows.Threading
         {
             get
             {
-                string speed = AppDomain.CurrentDomain.GetData("PHONE_CLOCK_SPEED") as string ?? Environment.GetEnvironmentVariable("PHONE_CLOCK_SPEED");
+                string speed = Environment.GetEnvironmentVariable("PHONE_CLOCK_SPEED");
                 return speed == null ? 1 : double.Parse(speed, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
