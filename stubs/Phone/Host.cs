@@ -223,13 +223,14 @@ namespace System.Windows
             Host.Say("at " + fe.Margin.Left + "," + fe.Margin.Top + ": " + shown);
         }
 
-        /// <summary>Where the element lies in its parent: its margin, and its size or what the parent leaves it.</summary>
+        /// <summary>Where the element lies in its parent: its margin, and its size or what the parent leaves it
+        /// (a text block is one line of its font tall).</summary>
         static void Box(FrameworkElement fe, out double x, out double y, out double w, out double h)
         {
             x = fe.Margin.Left;
             y = fe.Margin.Top;
             w = !double.IsNaN(fe.Width) ? fe.Width : fe.Parent.Width - x - fe.Margin.Right;
-            h = !double.IsNaN(fe.Height) ? fe.Height : fe.Parent.Height - y - fe.Margin.Bottom;
+            h = !double.IsNaN(fe.Height) ? fe.Height : fe is TextBlock ? ((TextBlock)fe).FontSize : fe.Parent.Height - y - fe.Margin.Bottom;
         }
 
         static string Describe(FrameworkElement fe)
