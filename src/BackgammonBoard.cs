@@ -215,14 +215,14 @@ namespace Checkers
         /// <param name="racegamebefore"></param>
         public void CalculateScoreBasic(bool racegamebefore)
         {
-            // A side with all 15 borne off has won. The fixed ±8192 dominates every heuristic
-            // score.
-            if (BlackPieces[0] == 15)
+            // A side with all its checkers (15, or 3 in Hypergammon) borne off has won. The fixed
+            // ±8192 dominates every heuristic score.
+            if (BlackPieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
             {
                 score = 8192;
                 return;
             }
-            if (WhitePieces[0] == 15)
+            if (WhitePieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
             {
                 score = -8192;
                 return;
@@ -418,18 +418,19 @@ namespace Checkers
 
         /// <summary>
         /// Score is from the side to move (turn 1 = black, 2 = white), then negated for turn 2 so
-        /// positive still favours black. A win returns ±99999999 before any weighting.
+        /// positive still favours black. A win returns ±99999999 at once, already from black's
+        /// side.
         /// </summary>
         public void CalculateScorePubEval(bool RaceGameBefore, int turn)
         {
             if (turn == 1)
             {
-                if (BlackPieces[0] == 15)
+                if (BlackPieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
                 {
                     score = 99999999;
                     return;
                 }
-                if (WhitePieces[0] == 15)
+                if (WhitePieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
                 {
                     score = -99999999;
                     return;
@@ -437,14 +438,14 @@ namespace Checkers
             }
             else
             {
-                if (WhitePieces[0] == 15)
-                {
-                    score = 99999999;
-                    return;
-                }
-                if (BlackPieces[0] == 15)
+                if (WhitePieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
                 {
                     score = -99999999;
+                    return;
+                }
+                if (BlackPieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
+                {
+                    score = 99999999;
                     return;
                 }
             }

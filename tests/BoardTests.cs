@@ -64,10 +64,21 @@ public class BoardTests
         Assert.Equal(8192, blackwon.score);
         blackwon.CalculateScorePubEval(true, 1);
         Assert.Equal(99999999, blackwon.score);
+        // Seen by either side, a win favours its winner: positive for black, negative for white.
         blackwon.CalculateScorePubEval(true, 2);
-        Assert.Equal(-99999999, blackwon.score);
+        Assert.Equal(99999999, blackwon.score);
         var whitewon = Board(Points("6:15"), Points("0:15"));
         whitewon.CalculateScoreBasic(true);
         Assert.Equal(-8192, whitewon.score);
+        whitewon.CalculateScorePubEval(true, 2);
+        Assert.Equal(-99999999, whitewon.score);
+        // Hypergammon: three checkers borne off is a win.
+        ISS.typeofgame = 3;
+        var hyperwon = Board(Points("0:3"), Points("6:3"));
+        hyperwon.CalculateScoreBasic(true);
+        Assert.Equal(8192, hyperwon.score);
+        hyperwon.CalculateScorePubEval(true, 1);
+        Assert.Equal(99999999, hyperwon.score);
+        ISS.typeofgame = 1;
     }
 }
