@@ -430,6 +430,7 @@ namespace Checkers
                 MessageBox.Show("Error loading saved board, restart game");
                 s.AddOrUpdateValue("startedgame", false);
                 s.Save();
+                return;
             }
             for (int v = 0; v <= 25; v++) // highest is position 25
             {

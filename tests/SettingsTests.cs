@@ -223,6 +223,10 @@ public class SettingsTests
         page.Call("LoadMainBoardFromIsolatedStorage");
         Assert.Equal(BoardTests.Points("25:15"), page.Board().BlackPieces);
         Assert.Equal(BoardTests.Points("0:3 1:2 13:10"), page.Board().WhitePieces);
+        // A saved board cut short is told and dropped, and the next start begins afresh.
+        page.s.AddOrUpdateValue("B_", "0000005030000500");
+        page.Call("LoadMainBoardFromIsolatedStorage");
+        Assert.Equal(false, page.s.GetValueOrDefault("startedgame", true));
         using (var phone = Play.Started())
             Assert.InRange((int)phone.Stored("nxtrnd"), 1, 499);
     }
