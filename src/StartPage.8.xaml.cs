@@ -863,12 +863,15 @@ namespace Checkers
                                     }
                                     if (pos4else0 == 0) // 4th move not possible, can only use 3 dice.
                                     {
+                                        pos3else0++;
+                                        pos2else0++;
                                         StoreMoveAndScore(TempBoard3, c, d1, d, d1, e, d1, -1, -1, racegamebefore3, alsocalculatescore);
                                     }
                                 }
                             }
                             if (pos3else0 == 0) // 3rd 4th, can only use second dice.
                             {
+                                pos2else0++;
                                 StoreMoveAndScore(TempBoard2, c, d1, d, d1, -1, -1, -1, -1, racegamebefore2, alsocalculatescore);
                             }
                             
