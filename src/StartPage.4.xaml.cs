@@ -195,7 +195,7 @@ namespace Checkers
             BlackPiece[BOARDSTATE_NORMAL_ROTATEDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
 
             //White pieces, N° 01
-            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_01);
+            WhitePiece[1, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_01);
             // White pieces go to the same per-point handlers as black ones. Nothing in this wiring
             // tells the colours apart, so any check on whose piece was touched, or whether that
             // side may move, has to happen inside the handler or come from game state.
@@ -204,61 +204,61 @@ namespace Checkers
             WhitePiece[1, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_01);
             WhitePiece[1, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_01);
             //White pieces, N° 02
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_02);
+            WhitePiece[2, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_02);
             WhitePiece[2, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_02);
             WhitePiece[2, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_02);
             WhitePiece[2, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_02);
             WhitePiece[2, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_02);
             //White pieces, N° 03
-            WhitePiece[BOARDSTATE_ENDROTATION, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_03);
+            WhitePiece[3, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_03);
             WhitePiece[3, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_03);
             WhitePiece[3, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_03);
             WhitePiece[3, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_03);
             WhitePiece[3, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_03);
             //White pieces, N° 04
-            WhitePiece[21, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_04);
+            WhitePiece[4, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_04);
             WhitePiece[4, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_04);
             WhitePiece[4, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_04);
             WhitePiece[4, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_04);
             WhitePiece[4, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_04);
             //White pieces, N° 05
-            WhitePiece[20, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_05);
+            WhitePiece[5, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_05);
             WhitePiece[5, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_05);
             WhitePiece[5, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_05);
             WhitePiece[5, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_05);
             WhitePiece[5, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_05);
             //White pieces, N° 06
-            WhitePiece[BOARDSTATE_THROWINITIALDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_06);
+            WhitePiece[6, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_06);
             WhitePiece[6, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_06);
             WhitePiece[6, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_06);
             WhitePiece[6, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_06);
             WhitePiece[6, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_06);
             //White pieces, N° 07
-            WhitePiece[18, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_07);
+            WhitePiece[7, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_07);
             WhitePiece[7, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_07);
             WhitePiece[7, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_07);
             WhitePiece[7, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_07);
             WhitePiece[7, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_07);
             //White pieces, N° 08
-            WhitePiece[BOARDSTATE_SHOWRESULT, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_08);
+            WhitePiece[8, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_08);
             WhitePiece[8, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_08);
             WhitePiece[8, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_08);
             WhitePiece[8, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_08);
             WhitePiece[8, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_08);
             //White pieces, N° 09
-            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_09);
+            WhitePiece[9, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_09);
             WhitePiece[9, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_09);
             WhitePiece[9, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_09);
             WhitePiece[9, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_09);
             WhitePiece[9, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_09);
             //White pieces, N° 10
-            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
+            WhitePiece[10, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             WhitePiece[10, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             WhitePiece[10, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             WhitePiece[10, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             WhitePiece[10, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             //White pieces, N° 11
-            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            WhitePiece[BOARDSTATE_COMPUTERMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
             // Positions 1 to 4 for this point follow the same rule as the black rows: one shared
             // handler for the whole stack.
             WhitePiece[BOARDSTATE_COMPUTERMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
@@ -266,13 +266,13 @@ namespace Checkers
             WhitePiece[BOARDSTATE_COMPUTERMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
             WhitePiece[BOARDSTATE_COMPUTERMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
             //White pieces, N° 12
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
+            WhitePiece[12, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             WhitePiece[12, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             WhitePiece[12, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             WhitePiece[12, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             WhitePiece[12, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             //White pieces, N° 13
-            WhitePiece[12, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
             // The shared handler for positions 1 to 4 of this point is the same one the black
             // pieces on it use.
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
@@ -280,67 +280,67 @@ namespace Checkers
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
             //White pieces, N° 14
-            WhitePiece[BOARDSTATE_COMPUTERMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             WhitePiece[BOARDSTATE_STARTHUMANMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             WhitePiece[BOARDSTATE_STARTHUMANMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             WhitePiece[BOARDSTATE_STARTHUMANMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             WhitePiece[BOARDSTATE_STARTHUMANMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             //White pieces, N° 15
-            WhitePiece[10, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             WhitePiece[BOARDSTATE_WAITHUMANMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             WhitePiece[BOARDSTATE_WAITHUMANMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             WhitePiece[BOARDSTATE_WAITHUMANMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             WhitePiece[BOARDSTATE_WAITHUMANMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             //White pieces, N° 16
-            WhitePiece[9, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             //White pieces, N° 17
-            WhitePiece[8, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            WhitePiece[BOARDSTATE_SHOWRESULT, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             WhitePiece[BOARDSTATE_SHOWRESULT, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             WhitePiece[BOARDSTATE_SHOWRESULT, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             WhitePiece[BOARDSTATE_SHOWRESULT, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             WhitePiece[BOARDSTATE_SHOWRESULT, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             //White pieces, N° 18
-            WhitePiece[7, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
+            WhitePiece[18, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             WhitePiece[18, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             WhitePiece[18, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             WhitePiece[18, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             WhitePiece[18, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             //White pieces, N° 19
-            WhitePiece[6, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            WhitePiece[BOARDSTATE_THROWINITIALDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             WhitePiece[BOARDSTATE_THROWINITIALDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             WhitePiece[BOARDSTATE_THROWINITIALDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             WhitePiece[BOARDSTATE_THROWINITIALDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             WhitePiece[BOARDSTATE_THROWINITIALDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             //White pieces, N° 20
-            WhitePiece[5, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
+            WhitePiece[20, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             WhitePiece[20, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             WhitePiece[20, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             WhitePiece[20, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             WhitePiece[20, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             //White pieces, N° 21
-            WhitePiece[4, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
+            WhitePiece[21, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             WhitePiece[21, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             WhitePiece[21, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             WhitePiece[21, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             WhitePiece[21, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             //White pieces, N° 22
-            WhitePiece[3, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            WhitePiece[BOARDSTATE_ENDROTATION, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             WhitePiece[BOARDSTATE_ENDROTATION, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             WhitePiece[BOARDSTATE_ENDROTATION, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             WhitePiece[BOARDSTATE_ENDROTATION, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             WhitePiece[BOARDSTATE_ENDROTATION, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             //White pieces, N° 23
-            WhitePiece[2, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             //White pieces, N° 24
-            WhitePiece[1, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
             WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
             WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
             WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
