@@ -165,6 +165,7 @@ namespace Checkers
                 // blank line, such as a trailing newline, makes int.Parse or Remove throw inside
                 // this dispatcher call.
                 CountryList = countryreader.ReadToEnd().Split('\n');
+                countryreader.Dispose();
 
                 foreach (String thiscountry in CountryList)
                 {

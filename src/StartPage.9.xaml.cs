@@ -614,7 +614,7 @@ namespace Checkers
                     // Player 1's move sound plays at 0.8 volume and player 2's at full volume, so
                     // each side sounds a little different.
                     sndPiecemove.Play(0.8f, 0, 0);
-                    audioStream = null;
+                    audioStream.Dispose();
                 }
                 else if (ISS.NextTurn == 2)
                 {
@@ -622,7 +622,7 @@ namespace Checkers
                     SoundEffect sndPiecemove = SoundEffect.FromStream(audioStream);
                     Microsoft.Xna.Framework.FrameworkDispatcher.Update();
                     sndPiecemove.Play(1, 0, 0);
-                    audioStream = null;
+                    audioStream.Dispose();
                 }
             }
             else if (soundnumber == SOUND_DICE)
@@ -639,14 +639,14 @@ namespace Checkers
                     audioStream = TitleContainer.OpenStream("Sounds/diceroll01.wav");
                     sndDicemove = SoundEffect.FromStream(audioStream);
                     sndDicemove.Play();
-                    audioStream = null;
+                    audioStream.Dispose();
                 }
                 else
                 {
                     audioStream = TitleContainer.OpenStream("Sounds/diceroll02.wav");
                     sndDicemove = SoundEffect.FromStream(audioStream);
                     sndDicemove.Play();
-                    audioStream = null;
+                    audioStream.Dispose();
                 }
             }
             else
