@@ -6,7 +6,7 @@ using Xunit;
 
 public class GameTests
 {
-    const string Opening = "6:5 8:3 13:5 24:2";
+    internal const string Opening = "6:5 8:3 13:5 24:2";
 
     [Theory]
     [InlineData("Level: Easy", "Player: Black")]

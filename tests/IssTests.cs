@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Checkers;
 using Xunit;
 
@@ -27,7 +26,7 @@ public class IssTests
     [Fact]
     public void SavedValuesComeBackAtTheNextStartAndMissingKeysGiveTheDefault()
     {
-        string storage = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid());
+        string storage = Device.NewStorage();
         var first = Start(storage);
         var s = In(first);
         Assert.Equal(7, s.Number("Level", 7));

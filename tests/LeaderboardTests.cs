@@ -90,7 +90,7 @@ public class LeaderboardTests
         WithServer(server =>
         {
             string storage;
-            var countries = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Device).Assembly.CodeBase).LocalPath), "Data", "Countries.xml"));
+            var countries = File.ReadAllLines(Path.Combine(Device.Folder, "Data", "Countries.xml"));
             int norway = Array.IndexOf(countries, "578, Norway");
             using (var phone = Started(server))
             {

@@ -40,10 +40,9 @@ public class PhoneTests
     [Fact]
     public void AMovePlaysItsSoundOnlyWithSoundOn()
     {
-        const string opening = "6:5 8:3 13:5 24:2";
-        using (var phone = Play.Resumed(opening, opening, new[] { 3, 1, 0, 0 }, 1, 14))
+        using (var phone = Play.Resumed(GameTests.Opening, GameTests.Opening, new[] { 3, 1, 0, 0 }, 1, 14))
             Assert.Contains("Sound: piecemove.wav", phone.Do("tap point08", "tap point05", "wait 1000"));
-        using (var phone = Play.Resumed(opening, opening, new[] { 3, 1, 0, 0 }, 1, 14, "SoundOnOrOff", 2))
+        using (var phone = Play.Resumed(GameTests.Opening, GameTests.Opening, new[] { 3, 1, 0, 0 }, 1, 14, "SoundOnOrOff", 2))
         {
             string said = phone.Do("tap point08", "tap point05", "wait 1000");
             Assert.Equal(1, phone.Board()[0][5]);

@@ -143,8 +143,7 @@ public class SettingsTests
     [Fact]
     public void WithNumbersAndHelpOffTheBoardShowsNeitherButMovesStillPlay()
     {
-        const string opening = "6:5 8:3 13:5 24:2";
-        using (var phone = Play.Resumed(opening, opening, new[] { 3, 1, 0, 0 }, 1, 14, "Numbering", 2, "HelpOn", 2))
+        using (var phone = Play.Resumed(GameTests.Opening, GameTests.Opening, new[] { 3, 1, 0, 0 }, 1, 14, "Numbering", 2, "HelpOn", 2))
         {
             var screen = phone.Screen();
             Assert.False(screen.ContainsKey("BoardNumbers1p1") || screen.ContainsKey("BlackPlayerPip") || screen.ContainsKey("BlackArrowImage"));
