@@ -659,9 +659,9 @@ namespace Checkers
         // This routine clears all destination points on the board.
         private void TurnOffAllDestinationPoints()
         {
-            // This loop clears every point up to BOARDSTATE_NORMAL_ROTATEDICE through
+            // This loop clears every point up to 24 through
             // DestinationTriangleOnOff, so the visible highlights are turned off too.
-            for (int i = 0; i <= BOARDSTATE_NORMAL_ROTATEDICE; i++)
+            for (int i = 0; i <= 24; i++)
             {
                 DestinationBoard[i] = false;
                 DestinationTriangleOnOff(i, false);
@@ -687,7 +687,7 @@ namespace Checkers
                     // The destination is the source minus the dice value. A negative result is a
                     // bear-off overshoot and is clamped to 0, which is the bear-off area.
                     int destinationtriangle1 = MoveList[i, (DiceNum * 2) - 2] - triangleend1;
-                    if (destinationtriangle1 > BOARDSTATE_NORMAL_ROTATEDICE | (triangleend1 < 1 | triangleend1 > 6))
+                    if (destinationtriangle1 > 24 | (triangleend1 < 1 | triangleend1 > 6))
                     {
                         MessageBox.Show("Error TurnOnAllDestinationPoints-1");
                     }
@@ -710,7 +710,7 @@ namespace Checkers
                         {
                             int triangleend2 = MoveList[nextmovenum, nextDiceNum * 2 - 1];
                             int destinationtriangle2 = MoveList[nextmovenum, nextDiceNum * 2 - 2] - triangleend2;
-                            if (destinationtriangle2 > BOARDSTATE_NORMAL_ROTATEDICE | (triangleend2 < 1 | triangleend2 > 6))
+                            if (destinationtriangle2 > 24 | (triangleend2 < 1 | triangleend2 > 6))
                             {
                                 MessageBox.Show("Error TurnOnAllDestinationPoints-2");
                             }
@@ -728,7 +728,7 @@ namespace Checkers
                                 {
                                     int triangleend3 = MoveList[nextmovenum1, nextDiceNum1 * 2 - 1];
                                     int destinationtriangle3 = MoveList[nextmovenum1, nextDiceNum1 * 2 - 2] - triangleend3;
-                                    if (destinationtriangle3 > BOARDSTATE_NORMAL_ROTATEDICE | (triangleend3 < 1 | triangleend3 > 6))
+                                    if (destinationtriangle3 > 24 | (triangleend3 < 1 | triangleend3 > 6))
                                     {
                                         MessageBox.Show("Error TurnOnAllDestinationPoints-3");
                                     }
@@ -747,7 +747,7 @@ namespace Checkers
                                         {
                                             int triangleend4 = MoveList[nextmovenum2, nextDiceNum2 * 2 - 1];
                                             int destinationtriangle4 = MoveList[nextmovenum2, nextDiceNum2 * 2 - 2] - triangleend4;
-                                            if (destinationtriangle4 > BOARDSTATE_NORMAL_ROTATEDICE | (triangleend4 < 1 | triangleend4 > 6))
+                                            if (destinationtriangle4 > 24 | (triangleend4 < 1 | triangleend4 > 6))
                                             {
                                                 MessageBox.Show("Error TurnOnAllDestinationPoints-4");
                                             }
@@ -971,7 +971,7 @@ namespace Checkers
             // Slots 0 and 25 have no piece shapes, so only their flags are reset.
             SourceBoard[0] = SourceBoard[25] = false;
             // Both colours' piece outlines are cleared at every point, whoever is moving.
-            for (int i = 1; i <= BOARDSTATE_NORMAL_ROTATEDICE; i++)
+            for (int i = 1; i <= 24; i++)
             {
                 SourceBoard[i] = false;
                 for (int j = 0; j < 5; j++)

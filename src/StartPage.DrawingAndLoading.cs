@@ -272,12 +272,12 @@ namespace Checkers
             {
                 typeofmovement = 0;
             }
-            else if (((frompoint < BOARDSTATE_HUMANTHROWINGDICE) && (topoint < BOARDSTATE_HUMANTHROWINGDICE) && (ISS.NextTurn == 1)) ||
+            else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == 1)) ||
                 ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == 2)))
             {
                 typeofmovement = 2;
             }
-            else if (((frompoint < BOARDSTATE_HUMANTHROWINGDICE) && (topoint < BOARDSTATE_HUMANTHROWINGDICE) && (ISS.NextTurn == 2)) ||
+            else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == 2)) ||
             ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == 1)))
             {
                 typeofmovement = 1;

@@ -768,10 +768,10 @@ namespace Checkers
 
                 BlackDice2RotateTransform.Angle = dicerotationangle;
                 WhiteDice2RotateTransform.Angle = dicerotationangle;
-                // The state constant BOARDSTATE_NORMAL_ROTATEDICE is used as the degrees-per-frame
-                // step. The stop test uses ==, so 48 + 360 × WAIT_MAX_ROTATION_DICE must be an
-                // exact multiple of that step, or the spin never ends.
-                dicerotationangle += BOARDSTATE_NORMAL_ROTATEDICE;
+                // The dice turn 24 degrees a frame. The stop test uses ==, so 48 + 360 ×
+                // WAIT_MAX_ROTATION_DICE must be an exact multiple of that step, or the spin never
+                // ends.
+                dicerotationangle += 24;
 
                 //equals spins plus 48 degrees to show dice shape
                 if (dicerotationangle == 48 + 360 * WAIT_MAX_ROTATION_DICE)
@@ -804,7 +804,7 @@ namespace Checkers
                 }
 
 
-                dicerotationangle += BOARDSTATE_NORMAL_ROTATEDICE;
+                dicerotationangle += 24;
 
                 //equals spins plus 48 degrees to show dice shape
                 if (dicerotationangle == 48 + 360 * WAIT_MAX_ROTATION_DICE)
@@ -848,7 +848,7 @@ namespace Checkers
                 }
 
 
-                dicerotationangle += BOARDSTATE_NORMAL_ROTATEDICE;
+                dicerotationangle += 24;
 
                 //equals spins plus 48 degrees to show dice shape
                 if (dicerotationangle == 48 + 360 * WAIT_MAX_ROTATION_DICE)
@@ -1072,14 +1072,14 @@ namespace Checkers
                 if (ISS.numberplayers == TWOPLAYERS)
                 {
                     ShowInfoPanel("Black player wins!");
-                    StartShowMessageGrid("\r\nBlack player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nBlack player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                     return;
                 }
 
                 if (ISS.numberplayers == NUMBERZERO)
                 {
                     ShowInfoPanel("Black phone wins");
-                    StartShowMessageGrid("\r\nBlack phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nBlack phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                     return;
                 }
 
@@ -1090,14 +1090,14 @@ namespace Checkers
                     ShowInfoPanel("You won!  Touch Back to play again.");
                     rating = AddWin(ISS.level, WhichTypeOfWin);
                     StartShowMessageGrid("\r\nYou win " + extraresultstring + "!!!\r\n" + resultstring + rating +
-                        "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                        "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                     return;
                 }
 
                 ShowInfoPanel("You lost!  Touch Back to play again.");
                 rating = AddLose(ISS.level, WhichTypeOfWin);
                 StartShowMessageGrid("\r\nYou lost " + extraresultstring + "!\r\n" + resultstring + rating +
-                    "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                    "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                 return;
             }
             else
@@ -1128,14 +1128,14 @@ namespace Checkers
                 if (ISS.numberplayers == TWOPLAYERS)
                 {
                     ShowInfoPanel("White player wins!");
-                    StartShowMessageGrid("\r\nWhite player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nWhite player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                     return;
                 }
 
                 if (ISS.numberplayers == NUMBERZERO)
                 {
                     ShowInfoPanel("White phone wins");
-                    StartShowMessageGrid("\r\nWhite phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nWhite phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                     return;
                 }
 
@@ -1144,14 +1144,14 @@ namespace Checkers
                     ShowInfoPanel("You win !!!");
                     rating = AddWin(ISS.level, WhichTypeOfWin);
                     StartShowMessageGrid("\r\nYou win " + extraresultstring + "!!!\r\n" + resultstring + rating +
-                        "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                        "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
                     return;
                 }
 
                 ShowInfoPanel("You lost!");
                 rating = AddLose(ISS.level, WhichTypeOfWin);
                 StartShowMessageGrid("\r\nYou lost " + extraresultstring + "!\r\n" + resultstring + rating +
-                    "\r\n\r\nTouch 'BACK' to start another game", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, STEP_UP_MESSAGEGRID);
+                    "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
             }
         }
     } // end public

@@ -215,7 +215,7 @@ namespace Checkers
 
                         // A network error shows one placeholder row and re-enables the reload
                         // button so the user can retry.
-                        leaderboardList.Add(new LeaderBoardPlayerList("", "", "(Try again later)", 0, "*** Network Error ***", BOARDSTATE_TEST_ELORATINGS, 0));
+                        leaderboardList.Add(new LeaderBoardPlayerList("", "", "(Try again later)", 0, "*** Network Error ***", 99, 0));
                         LeaderboardList.ItemsSource = null;
                         LeaderboardList.ItemsSource = leaderboardList;
 
@@ -257,7 +257,7 @@ namespace Checkers
                     else
                     {
                         leaderboardList.Clear();
-                        leaderboardList.Add(new LeaderBoardPlayerList("", "", "(Try again later)", 0, "*** No players found ***", BOARDSTATE_TEST_ELORATINGS, 0));
+                        leaderboardList.Add(new LeaderBoardPlayerList("", "", "(Try again later)", 0, "*** No players found ***", 99, 0));
                         LeaderboardList.ItemsSource = null;
                         LeaderboardList.ItemsSource = leaderboardList;
                     }

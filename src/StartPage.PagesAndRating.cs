@@ -433,7 +433,7 @@ namespace Checkers
 
                 // In this dialog "Yes" runs ForceLoss (see YesMessageGridButtonClick) and "No" only
                 // closes the dialog.
-                StartShowMessageGrid("\n\r Are you sure you want to resign?\n\r\n\rThis will count as a loss in your rating", BOARDSTATE_HUMANANIMATIONMOVINGPIECES, 2);
+                StartShowMessageGrid("\n\r Are you sure you want to resign?\n\r\n\rThis will count as a loss in your rating", 28, 2);
             }
             else
             {

@@ -108,13 +108,11 @@ namespace Checkers
             BlackPiece[10, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             BlackPiece[10, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             //Black pieces, N° 11
-            BlackPiece[BOARDSTATE_COMPUTERMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            // The handler is the same as for the other positions on this point even though the row
-            // is written as a named constant rather than a literal.
-            BlackPiece[BOARDSTATE_COMPUTERMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            BlackPiece[BOARDSTATE_COMPUTERMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            BlackPiece[BOARDSTATE_COMPUTERMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            BlackPiece[BOARDSTATE_COMPUTERMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            BlackPiece[11, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            BlackPiece[11, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            BlackPiece[11, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            BlackPiece[11, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            BlackPiece[11, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
             //Black pieces, N° 12
             BlackPiece[12, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             BlackPiece[12, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
@@ -122,35 +120,35 @@ namespace Checkers
             BlackPiece[12, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             BlackPiece[12, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             //Black pieces, N° 13
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            BlackPiece[13, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            BlackPiece[13, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            BlackPiece[13, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            BlackPiece[13, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            BlackPiece[13, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
             //Black pieces, N° 14
-            BlackPiece[BOARDSTATE_STARTHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            BlackPiece[BOARDSTATE_STARTHUMANMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            BlackPiece[BOARDSTATE_STARTHUMANMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            BlackPiece[BOARDSTATE_STARTHUMANMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            BlackPiece[BOARDSTATE_STARTHUMANMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            BlackPiece[14, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            BlackPiece[14, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            BlackPiece[14, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            BlackPiece[14, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            BlackPiece[14, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             //Black pieces, N° 15
-            BlackPiece[BOARDSTATE_WAITHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            BlackPiece[BOARDSTATE_WAITHUMANMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            BlackPiece[BOARDSTATE_WAITHUMANMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            BlackPiece[BOARDSTATE_WAITHUMANMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            BlackPiece[BOARDSTATE_WAITHUMANMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            BlackPiece[15, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            BlackPiece[15, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            BlackPiece[15, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            BlackPiece[15, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            BlackPiece[15, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             //Black pieces, N° 16
-            BlackPiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            BlackPiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            BlackPiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            BlackPiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            BlackPiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            BlackPiece[16, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            BlackPiece[16, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            BlackPiece[16, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            BlackPiece[16, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            BlackPiece[16, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             //Black pieces, N° 17
-            BlackPiece[BOARDSTATE_SHOWRESULT, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            BlackPiece[BOARDSTATE_SHOWRESULT, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            BlackPiece[BOARDSTATE_SHOWRESULT, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            BlackPiece[BOARDSTATE_SHOWRESULT, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            BlackPiece[BOARDSTATE_SHOWRESULT, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            BlackPiece[17, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            BlackPiece[17, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            BlackPiece[17, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            BlackPiece[17, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            BlackPiece[17, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             //Black pieces, N° 18
             BlackPiece[18, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             BlackPiece[18, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
@@ -158,11 +156,11 @@ namespace Checkers
             BlackPiece[18, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             BlackPiece[18, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             //Black pieces, N° 19
-            BlackPiece[BOARDSTATE_THROWINITIALDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            BlackPiece[BOARDSTATE_THROWINITIALDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            BlackPiece[BOARDSTATE_THROWINITIALDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            BlackPiece[BOARDSTATE_THROWINITIALDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            BlackPiece[BOARDSTATE_THROWINITIALDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            BlackPiece[19, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            BlackPiece[19, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            BlackPiece[19, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            BlackPiece[19, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            BlackPiece[19, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             //Black pieces, N° 20
             BlackPiece[20, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             BlackPiece[20, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
@@ -176,23 +174,23 @@ namespace Checkers
             BlackPiece[21, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             BlackPiece[21, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             //Black pieces, N° 22
-            BlackPiece[BOARDSTATE_ENDROTATION, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            BlackPiece[BOARDSTATE_ENDROTATION, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            BlackPiece[BOARDSTATE_ENDROTATION, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            BlackPiece[BOARDSTATE_ENDROTATION, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            BlackPiece[BOARDSTATE_ENDROTATION, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            BlackPiece[22, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            BlackPiece[22, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            BlackPiece[22, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            BlackPiece[22, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            BlackPiece[22, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             //Black pieces, N° 23
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            BlackPiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            BlackPiece[23, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            BlackPiece[23, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            BlackPiece[23, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            BlackPiece[23, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            BlackPiece[23, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             //Black pieces, N° 24
-            BlackPiece[BOARDSTATE_NORMAL_ROTATEDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            BlackPiece[BOARDSTATE_NORMAL_ROTATEDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            BlackPiece[BOARDSTATE_NORMAL_ROTATEDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            BlackPiece[BOARDSTATE_NORMAL_ROTATEDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            BlackPiece[BOARDSTATE_NORMAL_ROTATEDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            BlackPiece[24, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            BlackPiece[24, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            BlackPiece[24, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            BlackPiece[24, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            BlackPiece[24, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
 
             //White pieces, N° 01
             WhitePiece[1, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_01);
@@ -258,13 +256,13 @@ namespace Checkers
             WhitePiece[10, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             WhitePiece[10, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_10);
             //White pieces, N° 11
-            WhitePiece[BOARDSTATE_COMPUTERMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            WhitePiece[11, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
             // Positions 1 to 4 for this point follow the same rule as the black rows: one shared
             // handler for the whole stack.
-            WhitePiece[BOARDSTATE_COMPUTERMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            WhitePiece[BOARDSTATE_COMPUTERMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            WhitePiece[BOARDSTATE_COMPUTERMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
-            WhitePiece[BOARDSTATE_COMPUTERMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            WhitePiece[11, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            WhitePiece[11, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            WhitePiece[11, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
+            WhitePiece[11, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_11);
             //White pieces, N° 12
             WhitePiece[12, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             WhitePiece[12, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
@@ -272,37 +270,37 @@ namespace Checkers
             WhitePiece[12, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             WhitePiece[12, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_12);
             //White pieces, N° 13
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            WhitePiece[13, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
             // The shared handler for positions 1 to 4 of this point is the same one the black
             // pieces on it use.
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            WhitePiece[13, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            WhitePiece[13, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            WhitePiece[13, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
+            WhitePiece[13, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_13);
             //White pieces, N° 14
-            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
-            WhitePiece[BOARDSTATE_STARTHUMANMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            WhitePiece[14, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            WhitePiece[14, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            WhitePiece[14, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            WhitePiece[14, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
+            WhitePiece[14, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_14);
             //White pieces, N° 15
-            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
-            WhitePiece[BOARDSTATE_WAITHUMANMOVE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            WhitePiece[15, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            WhitePiece[15, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            WhitePiece[15, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            WhitePiece[15, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
+            WhitePiece[15, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_15);
             //White pieces, N° 16
-            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
-            WhitePiece[BOARDSTATE_GIVEHUMANTIMETOUNDO, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            WhitePiece[16, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            WhitePiece[16, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            WhitePiece[16, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            WhitePiece[16, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
+            WhitePiece[16, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_16);
             //White pieces, N° 17
-            WhitePiece[BOARDSTATE_SHOWRESULT, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            WhitePiece[BOARDSTATE_SHOWRESULT, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            WhitePiece[BOARDSTATE_SHOWRESULT, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            WhitePiece[BOARDSTATE_SHOWRESULT, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
-            WhitePiece[BOARDSTATE_SHOWRESULT, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            WhitePiece[17, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            WhitePiece[17, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            WhitePiece[17, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            WhitePiece[17, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
+            WhitePiece[17, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_17);
             //White pieces, N° 18
             WhitePiece[18, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             WhitePiece[18, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
@@ -310,11 +308,11 @@ namespace Checkers
             WhitePiece[18, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             WhitePiece[18, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_18);
             //White pieces, N° 19
-            WhitePiece[BOARDSTATE_THROWINITIALDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            WhitePiece[BOARDSTATE_THROWINITIALDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            WhitePiece[BOARDSTATE_THROWINITIALDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            WhitePiece[BOARDSTATE_THROWINITIALDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
-            WhitePiece[BOARDSTATE_THROWINITIALDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            WhitePiece[19, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            WhitePiece[19, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            WhitePiece[19, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            WhitePiece[19, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
+            WhitePiece[19, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_19);
             //White pieces, N° 20
             WhitePiece[20, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
             WhitePiece[20, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_20);
@@ -328,25 +326,25 @@ namespace Checkers
             WhitePiece[21, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             WhitePiece[21, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_21);
             //White pieces, N° 22
-            WhitePiece[BOARDSTATE_ENDROTATION, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            WhitePiece[BOARDSTATE_ENDROTATION, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            WhitePiece[BOARDSTATE_ENDROTATION, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            WhitePiece[BOARDSTATE_ENDROTATION, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
-            WhitePiece[BOARDSTATE_ENDROTATION, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            WhitePiece[22, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            WhitePiece[22, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            WhitePiece[22, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            WhitePiece[22, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
+            WhitePiece[22, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_22);
             //White pieces, N° 23
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
-            WhitePiece[BOARDSTATE_HUMANTHROWINGDICE_PARTII, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            WhitePiece[23, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            WhitePiece[23, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            WhitePiece[23, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            WhitePiece[23, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
+            WhitePiece[23, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_23);
             //White pieces, N° 24
-            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
-            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            WhitePiece[24, 0].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            WhitePiece[24, 1].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            WhitePiece[24, 2].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            WhitePiece[24, 3].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
             // After this line both colours are fully wired. A tap that arrives before this method
             // has run reaches no point handler through the pieces.
-            WhitePiece[BOARDSTATE_NORMAL_ROTATEDICE, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
+            WhitePiece[24, 4].MouseLeftButtonDown += new MouseButtonEventHandler(Click_Point_24);
 
 
 

@@ -635,9 +635,7 @@ namespace Checkers
             OutlineBlackPegBrush.Color = System.Windows.Media.Colors.Red;
 
             SolidWhiteBrush.Color = System.Windows.Media.Color.FromArgb(255, 255, 228, 196);
-            // The green channel reuses the numeric value of BOARDSTATE_HUMANTHROWINGDICE, cast to
-            // byte, so changing that constant also changes the board brown colour.
-            SolidBrownBrush.Color = System.Windows.Media.Color.FromArgb(255, 52, (byte)BOARDSTATE_HUMANTHROWINGDICE, 2);
+            SolidBrownBrush.Color = System.Windows.Media.Color.FromArgb(255, 52, 13, 2);
             TransparentBrush.Color = System.Windows.Media.Colors.Transparent;
 
             RedTextBrush.Color = System.Windows.Media.Colors.Red;
@@ -717,17 +715,14 @@ namespace Checkers
                         }
                         else if (j - 1 < 18) //points down, left half
                         {
-                            // Points 13 to 18 on the upper left: the column index is (j - 1) minus
-                            // BOARDSTATE_COMPUTERMOVE, so the placement depends on that constant's
-                            // value as well as on the board-state logic.
-                            BlackPiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * ((j - 1) - BOARDSTATE_COMPUTERMOVE), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            // Points 13 to 18 on the upper left count left to right from x -33.
+                            BlackPiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * ((j - 1) - 11), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
                         }
                         else //points down, right half
                         {
                             // Points 19 to 24 on the upper right start at x 346 and step by
-                            // BoardDrawPiecesXDelta; the offset comes from BOARDSTATE_SHOWRESULT,
-                            // so renumbering the board states would move these pieces.
-                            BlackPiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - BOARDSTATE_SHOWRESULT), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            // BoardDrawPiecesXDelta.
+                            BlackPiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - 17), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
                         
                         }
                         GameGrid.Children.Add(BlackPiece[j, k]);
@@ -760,11 +755,11 @@ namespace Checkers
                         }
                         else if (j - 1 < 18) //points down, left half
                         {
-                            WhitePiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * ((j - 1) - BOARDSTATE_COMPUTERMOVE), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            WhitePiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * ((j - 1) - 11), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
                         }
                         else //points down, right half
                         {
-                            WhitePiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - BOARDSTATE_SHOWRESULT), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            WhitePiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - 17), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
 
                         }
                         GameGrid.Children.Add(WhitePiece[j, k]);

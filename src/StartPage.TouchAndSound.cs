@@ -132,9 +132,8 @@ namespace Checkers
             int lastPossibleMove = -1;
 
             // Without an exact die, the highest-numbered lit destination is taken, because later
-            // matches overwrite earlier ones. The loop's upper bound is the constant
-            // BOARDSTATE_NORMAL_ROTATEDICE.
-            for (int i = 0; i <= BOARDSTATE_NORMAL_ROTATEDICE; i++)
+            // matches overwrite earlier ones.
+            for (int i = 0; i <= 24; i++)
             {
                 if (DestinationBoard[i]) { lastPossibleMove = i; }
             }
