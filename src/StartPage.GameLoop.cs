@@ -58,14 +58,14 @@ namespace Checkers
                     case 0:
 
                         MessageBox.Show("Error ISS Boardstate");
-                        ISS.boardstate = 1;
+                        ISS.boardstate = BOARDSTATE_STARTPAGE;
                         break;
 
                     #endregion
 
-                    #region BOARDSTATE_WAIT_FOR_START_BUTTON
+                    #region BOARDSTATE_WAITFORSTARTGAME
 
-                    case BOARDSTATE_WAIT_FOR_START_BUTTON:  //blank board with invisible pieces
+                    case BOARDSTATE_WAITFORSTARTGAME:  //blank board with invisible pieces
                         if (StartButton.Opacity == 1) { break; } //wait until user presses
 
                         ShowStartButton("Start Game");
@@ -99,10 +99,9 @@ namespace Checkers
 
 
                         dicerotationangle = 0;
-                        // The literal 20 is the opening dice rotation state.
                         // OnCompositionTargetRendering spins both Dice2 images while in it, then
                         // sets BOARDSTATE_ENDROTATION.
-                        ISS.boardstate = 20; 
+                        ISS.boardstate = BOARDSTATE_INITIAL_ROTATEDICE;
                         //this extra animation makes the introduction seem
                         //more polished
 
@@ -115,7 +114,7 @@ namespace Checkers
                         s.AddOrUpdateValue("dice3", 0);
                         // Whoever has the higher opening die moves first. Since db never equals
                         // dw, the else branch always means white threw higher.
-                        if (db > dw) { ISS.NextTurn = BLACK; } else { ISS.NextTurn = WHITE; }
+                        if (db > dw) { ISS.NextTurn = ISS.PLAYER_BLACK; } else { ISS.NextTurn = ISS.PLAYER_WHITE; }
                         s.AddOrUpdateValue("nxtturn", ISS.NextTurn); //new game, restart if necessary
 
                         // The settings are saved before the board is written. Both writes are
@@ -127,9 +126,9 @@ namespace Checkers
                         break;
                     #endregion
 
-                    #region BOARDSTATE_SHOWINITIALTHROWS - start game
+                    #region BOARDSTATE_ENDROTATION - start game
 
-                    case BOARDSTATE_SHOWINITIALTHROWS:  // is checking highest throw of dice
+                    case BOARDSTATE_ENDROTATION:  // is checking highest throw of dice
                         HideStartButton();
                         HideInfoPanel();
 
@@ -156,7 +155,7 @@ namespace Checkers
                                 typeofgameextratext = "\r\n\r\nEasy level games don't count towards your rating.";
                             }
 
-                            if (ISS.typeofgame != MASTERGAME)
+                            if (ISS.typeofgame != GAME_TYPE_BACKGAMMON)
                             {
                                 typeofgameextratext = "\r\n\r\nGame variants do not count towards your rating.";
                             }
@@ -174,7 +173,7 @@ namespace Checkers
                             }
                             else
                             {
-                                if (ISS.blackplayer == HUMAN)
+                                if (ISS.blackplayer == ISS.PLAYER_HUMAN)
                                 {
                                     ShowInfoPanel("You start");
                                     StartShowMessageGrid("\r\nYou won the initial throw.\r\n\r\n" +
@@ -200,7 +199,7 @@ namespace Checkers
                             }
                             else
                             {
-                                if (ISS.whiteplayer == HUMAN)
+                                if (ISS.whiteplayer == ISS.PLAYER_HUMAN)
                                 {
                                     ShowInfoPanel("You start");
                                     StartShowMessageGrid("\r\nYou won the initial throw.\r\n\r\n" +
@@ -219,7 +218,7 @@ namespace Checkers
                         computerdicewaittime = 300; //will wait this long after tone before moving
 
                         animationstep = 0;
-                        animationdice = BLACK; //not important
+                        animationdice = ISS.PLAYER_BLACK; //not important
                                                       //however this is also used to animate initial
 
                         //previousmove is initialized in newface
@@ -237,32 +236,32 @@ namespace Checkers
                         }
                         if (ISS.numberplayers == NUMBERONE)
                         {
-                            if (ISS.NextTurn == BLACK & ISS.blackplayer == HUMAN)
+                            if (ISS.NextTurn == ISS.PLAYER_BLACK & ISS.blackplayer == ISS.PLAYER_HUMAN)
                             {
                                 ISS.boardstate = BOARDSTATE_STARTHUMANMOVE;
                                 break;
                             }
 
-                            if (ISS.NextTurn == BLACK & ISS.blackplayer == CPU)
+                            if (ISS.NextTurn == ISS.PLAYER_BLACK & ISS.blackplayer == ISS.PLAYER_PHONE)
                             {
                                 ISS.boardstate = BOARDSTATE_COMPUTERMOVE;
                                 break;
                             }
 
-                            if (ISS.NextTurn == WHITE & ISS.whiteplayer == CPU)
+                            if (ISS.NextTurn == ISS.PLAYER_WHITE & ISS.whiteplayer == ISS.PLAYER_PHONE)
                             {
                                 ISS.boardstate = BOARDSTATE_COMPUTERMOVE;
                                 break;
                             }
 
-                            if (ISS.NextTurn == WHITE & ISS.whiteplayer == HUMAN)
+                            if (ISS.NextTurn == ISS.PLAYER_WHITE & ISS.whiteplayer == ISS.PLAYER_HUMAN)
                             {
                                 ISS.boardstate = BOARDSTATE_STARTHUMANMOVE;
                                 break;
                             }
 
-                            // This is reached only if blackplayer or whiteplayer is neither HUMAN
-                            // nor CPU.
+                            // This is reached only if blackplayer or whiteplayer is neither the human
+                            // nor the phone.
                             MessageBox.Show("Impossible move findwhoisnext-1");
 
                             break;
@@ -275,8 +274,8 @@ namespace Checkers
                         break;
                     #endregion
 
-                    #region BOARDSTATE_THROWNORMALDICE
-                    case BOARDSTATE_THROWNORMALDICE:   //is checking if anyone won
+                    #region BOARDSTATE_FINDWHOISNEXT
+                    case BOARDSTATE_FINDWHOISNEXT:   //is checking if anyone won
                         HideStartButton();
                         // A garbage collection is forced once per turn here, between moves, so
                         // that any pause happens while nothing is animating.
@@ -299,30 +298,30 @@ namespace Checkers
                         }
                         if (ISS.numberplayers == NUMBERZERO)
                         {
-                            ISS.boardstate = BOARDSTATE_NORMAL_THROWING_DICENOMSG;
-                            goto case BOARDSTATE_NORMAL_THROWING_DICENOMSG;  //in case this is fast phone, and human is waiting
+                            ISS.boardstate = BOARDSTATE_COMPUTERTHROWINGDICE;
+                            goto case BOARDSTATE_COMPUTERTHROWINGDICE;  //in case this is fast phone, and human is waiting
                         }
                         if (ISS.numberplayers == NUMBERONE)
                         {
-                            if (ISS.NextTurn == BLACK & ISS.blackplayer == HUMAN)
+                            if (ISS.NextTurn == ISS.PLAYER_BLACK & ISS.blackplayer == ISS.PLAYER_HUMAN)
                             {
                                 ISS.boardstate = BOARDSTATE_HUMANTHROWINGDICE;
                                 goto case BOARDSTATE_HUMANTHROWINGDICE;
                             }
 
-                            if (ISS.NextTurn == BLACK & ISS.blackplayer == CPU)
+                            if (ISS.NextTurn == ISS.PLAYER_BLACK & ISS.blackplayer == ISS.PLAYER_PHONE)
                             {
-                                ISS.boardstate = BOARDSTATE_NORMAL_THROWING_DICENOMSG;
-                                goto case BOARDSTATE_NORMAL_THROWING_DICENOMSG;
+                                ISS.boardstate = BOARDSTATE_COMPUTERTHROWINGDICE;
+                                goto case BOARDSTATE_COMPUTERTHROWINGDICE;
                             }
 
-                            if (ISS.NextTurn == WHITE & ISS.whiteplayer == CPU)
+                            if (ISS.NextTurn == ISS.PLAYER_WHITE & ISS.whiteplayer == ISS.PLAYER_PHONE)
                             {
-                                ISS.boardstate = BOARDSTATE_NORMAL_THROWING_DICENOMSG;
-                                goto case BOARDSTATE_NORMAL_THROWING_DICENOMSG;
+                                ISS.boardstate = BOARDSTATE_COMPUTERTHROWINGDICE;
+                                goto case BOARDSTATE_COMPUTERTHROWINGDICE;
                             }
 
-                            if (ISS.NextTurn == WHITE & ISS.whiteplayer == HUMAN)
+                            if (ISS.NextTurn == ISS.PLAYER_WHITE & ISS.whiteplayer == ISS.PLAYER_HUMAN)
                             {
                                 ISS.boardstate = BOARDSTATE_HUMANTHROWINGDICE;
                                 goto case BOARDSTATE_HUMANTHROWINGDICE;
@@ -338,8 +337,8 @@ namespace Checkers
                         break;
                     #endregion
 
-                    #region BOARDSTATE_NORMAL_THROWING_DICENOMSG
-                    case BOARDSTATE_NORMAL_THROWING_DICENOMSG:  //cpu and human
+                    #region BOARDSTATE_COMPUTERTHROWINGDICE
+                    case BOARDSTATE_COMPUTERTHROWINGDICE:  //cpu and human
 
                         ThrowDice(
                                     out ISS.dice_value[0],
@@ -349,7 +348,7 @@ namespace Checkers
                                     ISS.NextTurn);
 
                         //after throwing die start showing animation
-                        ISS.boardstate = BOARDSTATE_COMPUTERROTATEDICE;
+                        ISS.boardstate = BOARDSTATE_COMPUTERDICEWAITTIME_ROTATING;
 
                         // All eight dice are hidden before they are repainted, so dice left from
                         // the other side's turn are not shown during the spin.
@@ -400,7 +399,7 @@ namespace Checkers
                         }
 
                         currentmoveshowingmoving = 0;
-                        ISS.boardstate = BOARDSTATE_COMPUTERANIMATIONMOVINGPIECES;
+                        ISS.boardstate = BOARDSTATE_COMPUTERMOVINGPIECES;
                         break;
 
                     #endregion 
@@ -419,8 +418,8 @@ namespace Checkers
                         break;
                     #endregion
 
-                    #region BOARDSTATE_HUMANFIRSTTHROW
-                    case BOARDSTATE_HUMANFIRSTTHROW: //throwing to start game, user has clicked
+                    #region BOARDSTATE_HUMANTHROWINGDICE_PARTII
+                    case BOARDSTATE_HUMANTHROWINGDICE_PARTII: //throwing to start game, user has clicked
                         ThrowDiceButton.Opacity = 0;
                         ThrowDiceButton.IsHitTestVisible = false;
                         // The state is set before the throw, so the next frame starts the human
@@ -514,11 +513,11 @@ namespace Checkers
 
                     #region BOARDSTATE_WAITHUMANMOVE
                     case BOARDSTATE_WAITHUMANMOVE://is waiting for player is to move  = no processing,is changed in clickon rountines
-                        // State 12 is the game-over state that ShowWhoWon leaves. This catches a
+                        // BOARDSTATE_ENDGAME is the game-over state that ShowWhoWon leaves. This catches a
                         // bear-off finished by the human without the usual turn switch.
                         if (MainBoard.BlackPip == 0 | MainBoard.WhitePip == 0)
                         {
-                            ISS.boardstate = 12;
+                            ISS.boardstate = BOARDSTATE_ENDGAME;
                         }
                         break;
                     #endregion
@@ -528,8 +527,8 @@ namespace Checkers
 
 
 
-                    #region BOARDSTATE_WAIT_FOR_HUMAN_NEW_DICE_ROLL
-                    case BOARDSTATE_WAIT_FOR_HUMAN_NEW_DICE_ROLL:
+                    #region BOARDSTATE_ENDOFHUMANANIMATIONMOVINGPIECES
+                    case BOARDSTATE_ENDOFHUMANANIMATIONMOVINGPIECES:
                         RedrawBoard();
                         TurnOnUndoButton();
 
@@ -608,19 +607,19 @@ namespace Checkers
                         ShowWhoWon();
 
                         //awaiting start game or back
-                        ISS.boardstate = 12;
-                        s.AddOrUpdateValue("boardstate", 12);
+                        ISS.boardstate = BOARDSTATE_ENDGAME;
+                        s.AddOrUpdateValue("boardstate", BOARDSTATE_ENDGAME);
 
-                        // Both branches set WHITE, so the stored next turn after a finished game
+                        // Both branches set white, so the stored next turn after a finished game
                         // is always white.
-                        if (ISS.NextTurn == BLACK)//won't switch in any case
+                        if (ISS.NextTurn == ISS.PLAYER_BLACK)//won't switch in any case
                         {
-                            ISS.NextTurn = WHITE;
+                            ISS.NextTurn = ISS.PLAYER_WHITE;
                             s.AddOrUpdateValue("nxtturn", ISS.NextTurn);
                         }
                         else
                         {
-                            ISS.NextTurn = WHITE;
+                            ISS.NextTurn = ISS.PLAYER_WHITE;
                             s.AddOrUpdateValue("nxtturn", ISS.NextTurn);
                         }
 
@@ -631,8 +630,8 @@ namespace Checkers
                         break;
                     #endregion
 
-                    #region BOARDSTATE_AIAUTOTEST_RUNTHROUGH_GAME
-                    case BOARDSTATE_AIAUTOTEST_RUNTHROUGH_GAME:
+                    #region BOARDSTATE_TEST_ELORATINGS
+                    case BOARDSTATE_TEST_ELORATINGS:
                         ComputerTurnAutomaticELOTesting();
                         break;
                         #endregion
@@ -762,7 +761,7 @@ namespace Checkers
             }
 
             //check boardstate
-            if (ISS.boardstate == 20)
+            if (ISS.boardstate == BOARDSTATE_INITIAL_ROTATEDICE)
             {
                 if (dicerotationangle == 0 ) { PlaySound(SOUND_DICE); }
 
@@ -788,11 +787,11 @@ namespace Checkers
                 }
             }
 
-            else if (ISS.boardstate == BOARDSTATE_COMPUTERROTATEDICE)
+            else if (ISS.boardstate == BOARDSTATE_COMPUTERDICEWAITTIME_ROTATING)
             {
                 if (dicerotationangle == 0) { PlaySound(SOUND_DICE); }
 
-                if (ISS.NextTurn == BLACK)
+                if (ISS.NextTurn == ISS.PLAYER_BLACK)
                 {
                     BlackDice2RotateTransform.Angle = dicerotationangle;
                     BlackDice3RotateTransform.Angle = dicerotationangle;
@@ -817,7 +816,7 @@ namespace Checkers
                     WhiteDice1RotateTransform.Angle = WhiteDice2RotateTransform.Angle = WhiteDice3RotateTransform.Angle = WhiteDice4RotateTransform.Angle = 0;
 
                     animationstep = 0;
-                    animationdice = BLACK;
+                    animationdice = ISS.PLAYER_BLACK;
 
                     PaintDice(
                             ISS.dice_value[0],
@@ -836,7 +835,7 @@ namespace Checkers
             {
                 if (dicerotationangle == 0) { PlaySound(SOUND_DICE); }
 
-                if (ISS.NextTurn == BLACK)
+                if (ISS.NextTurn == ISS.PLAYER_BLACK)
                 {
                     BlackDice2RotateTransform.Angle = dicerotationangle;
                     BlackDice3RotateTransform.Angle = dicerotationangle;
@@ -871,7 +870,7 @@ namespace Checkers
                 }
             }
 
-            else if (ISS.boardstate == BOARDSTATE_COMPUTERANIMATIONMOVINGPIECES)
+            else if (ISS.boardstate == BOARDSTATE_COMPUTERMOVINGPIECES)
             {
                 if (animationstep == 0)
                 {
@@ -1025,7 +1024,7 @@ namespace Checkers
             {
                 resultstring = ".";
 
-                if (ISS.typeofgame != MASTERGAME)
+                if (ISS.typeofgame != GAME_TYPE_BACKGAMMON)
                 {
                     resultstring = "\r\nYour rating will not change, game variants are not rated.";
                 }
@@ -1085,7 +1084,7 @@ namespace Checkers
 
                 // The rating changes only in one-player games, from the human's side. The two- and
                 // zero-player branches return before AddWin or AddLose.
-                if (ISS.blackplayer == HUMAN)
+                if (ISS.blackplayer == ISS.PLAYER_HUMAN)
                 {
                     ShowInfoPanel("You won!  Touch Back to play again.");
                     rating = AddWin(ISS.level, WhichTypeOfWin);
@@ -1139,7 +1138,7 @@ namespace Checkers
                     return;
                 }
 
-                if (ISS.whiteplayer == HUMAN)
+                if (ISS.whiteplayer == ISS.PLAYER_HUMAN)
                 {
                     ShowInfoPanel("You win !!!");
                     rating = AddWin(ISS.level, WhichTypeOfWin);

@@ -34,7 +34,7 @@ namespace Checkers
             s.AddOrUpdateValue("startedgame", ISS.startedgame);
             s.Save();
 
-            ChangeToPage(1);
+            ChangeToPage(PAGE_START);
         }
 
         private string AddWin(int level, int typeofwin)
@@ -296,7 +296,7 @@ namespace Checkers
 
             switch (page)
             {
-                case 3: //board
+                case PAGE_NEWGAME: //board
                     GameGrid.Opacity = 1;
                     GameGrid.IsHitTestVisible = true;
                     GameGrid.Visibility = Visibility.Visible;
@@ -306,7 +306,7 @@ namespace Checkers
                     BackgroundImage.Opacity = 0;
                     break;
 
-                case 4: //board: resume game
+                case PAGE_RESUMEGAME: //board: resume game
                     GameGrid.Opacity = 1;
                     GameGrid.IsHitTestVisible = true;
                     GameGrid.Visibility = Visibility.Visible;
@@ -314,7 +314,7 @@ namespace Checkers
                     BackgroundImage.Opacity = 0;
                     break;
 
-                case 1: //title
+                case PAGE_START: //title
                     {
 
                         TurnOffBackButton();
@@ -324,10 +324,10 @@ namespace Checkers
                         StartGrid.Visibility = Visibility.Visible;
                         StartGrid.Margin = myThickness0;
 
-                        // Resume is offered only for a started game that is not in board state 12
+                        // Resume is offered only for a started game that is not in BOARDSTATE_ENDGAME
                         // or the result screen. For a scored game the second button becomes a
                         // resignation, which counts as a loss.
-                        if (ISS.startedgame == true & ISS.boardstate != 12 & ISS.boardstate!= BOARDSTATE_SHOWRESULT)
+                        if (ISS.startedgame == true & ISS.boardstate != BOARDSTATE_ENDGAME & ISS.boardstate!= BOARDSTATE_SHOWRESULT)
                         {
                             Buttonresume.Opacity = 1;
                             Buttonresume.IsHitTestVisible = true;
@@ -369,21 +369,21 @@ namespace Checkers
                         break;
                     }
 
-                case 2:
+                case PAGE_ABOUT:
                     AboutGrid.Opacity = 1;
                     AboutGrid.IsHitTestVisible = true;
                     AboutGrid.Visibility = Visibility.Visible;
                     AboutGrid.Margin = myThickness0;
                     break;
 
-                case 5:
+                case PAGE_SETTINGS:
                     SettingsGrid.Opacity = 1;
                     SettingsGrid.IsHitTestVisible = true;
                     SettingsGrid.Visibility = Visibility.Visible;
                     SettingsGrid.Margin = myThickness0;
                     break;
 
-                case 6:
+                case PAGE_LEADERBOARD:
                     LeaderboardGrid.Opacity = 1;
                     LeaderboardGrid.IsHitTestVisible = true;
                     LeaderboardGrid.Visibility = Visibility.Visible;
@@ -391,7 +391,7 @@ namespace Checkers
                     LoadLeaderboard();
                     break;
 
-                case 7:
+                case PAGE_MYSTATISTICS:
                     MyStatisticsGrid.Opacity = 1;
                     MyStatisticsGrid.IsHitTestVisible = true;
                     MyStatisticsGrid.Visibility = Visibility.Visible;
@@ -421,13 +421,13 @@ namespace Checkers
         {
             // If an unscored game is in progress, it is abandoned without asking. A scored game
             // first asks for confirmation, because resigning costs rating.
-            if (ISS.startedgame == true & ISS.boardstate!=12)
+            if (ISS.startedgame == true & ISS.boardstate != BOARDSTATE_ENDGAME)
             {
                 if (IsThisGameScored() == false)
                 {
                     ISS.startedgame = false; s.AddOrUpdateValue("startedgame", ISS.startedgame);
                     s.Save();
-                    ChangeToPage(1);
+                    ChangeToPage(PAGE_START);
                     return;
                 }
 
@@ -437,7 +437,7 @@ namespace Checkers
             }
             else
             {
-                ChangeToPage(3);
+                ChangeToPage(PAGE_NEWGAME);
             }
         }
 
@@ -507,28 +507,28 @@ namespace Checkers
 
         private void ResumePlayClick(object sender, RoutedEventArgs e)
         {
-            ChangeToPage(4);
+            ChangeToPage(PAGE_RESUMEGAME);
         }
 
         private void SettingsClick(object sender, RoutedEventArgs e)
         {
             LoadSettingsIntoSettingsPage();
-            ChangeToPage(5);
+            ChangeToPage(PAGE_SETTINGS);
         }
 
         private void AboutClick(object sender, RoutedEventArgs e)
         {
-            ChangeToPage(2);
+            ChangeToPage(PAGE_ABOUT);
         }
 
         private void MyStatisticsClick(object sender, RoutedEventArgs e)
         {
-            ChangeToPage(7);
+            ChangeToPage(PAGE_MYSTATISTICS);
         }
 
         private void TopHighScoresClick(object sender, RoutedEventArgs e)
         {
-            ChangeToPage(6);
+            ChangeToPage(PAGE_LEADERBOARD);
         }
 
         private void ILikeItClick(object sender, RoutedEventArgs e)
@@ -584,7 +584,7 @@ namespace Checkers
             // passed to ShowStartButton.
             if (StartText1.Text == "Start Game")
             {
-                ISS.page_status = 4;
+                ISS.page_status = PAGE_RESUMEGAME;
                 s.AddOrUpdateValue("pagestatus", ISS.page_status);
 
                 ISS.boardstate = BOARDSTATE_THROWINITIALDICE;
@@ -811,11 +811,11 @@ namespace Checkers
             ISS.nextrandomnumber = s.GetValueOrDefault("nxtrnd", 0);
             ISS.startedgame = s.GetValueOrDefault("startedgame", false);
             // Board state, dice and turn are restored only when a game was in progress. Otherwise
-            // the app starts on the title page with board state 1.
+            // the app starts on the title page with BOARDSTATE_STARTPAGE.
             if (ISS.startedgame == true)
             {
-                ISS.page_status = s.GetValueOrDefault<byte>("pagestatus", 1);
-                ISS.boardstate = s.GetValueOrDefault("boardstate", 1);
+                ISS.page_status = s.GetValueOrDefault<byte>("pagestatus", PAGE_START);
+                ISS.boardstate = s.GetValueOrDefault("boardstate", BOARDSTATE_STARTPAGE);
                 ISS.NextTurn = s.GetValueOrDefault("nxtturn", 0);
 
                 ISS.IsTrial = s.GetValueOrDefault("istrial", false);
@@ -832,8 +832,8 @@ namespace Checkers
             }
             else
             {
-                ISS.page_status = 1;
-                ISS.boardstate = 1;
+                ISS.page_status = PAGE_START;
+                ISS.boardstate = BOARDSTATE_STARTPAGE;
             }
 
             // A version change or an empty device id resets the stored settings through

@@ -135,8 +135,8 @@ namespace Checkers
         }
         /// <summary>
         /// The Back key first closes an open message or the name/country panel. If neither is open,
-        /// it returns to the settings page. Navigation is cancelled in each of these cases. On the
-        /// settings page itself, Back is left alone so the app can exit. e may be null when called
+        /// it returns to the title page. Navigation is cancelled in each of these cases. On the
+        /// title page itself, Back is left alone so the app can exit. e may be null when called
         /// directly.
         /// </summary>
         public void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
@@ -163,9 +163,9 @@ namespace Checkers
               
                 
             }
-            else if (ISS.page_status != 1) // currently not in settings page
+            else if (ISS.page_status != PAGE_START) // currently not in title page
             {
-                ChangeToPage(1); // change to settings page
+                ChangeToPage(PAGE_START); // change to title page
                 if (e != null) { e.Cancel = true; }
 
             }
@@ -209,8 +209,8 @@ namespace Checkers
             MainBoard.CalculateStats();
             DisplayPip();
             RedrawBoard();
-            // The state code 18 tells the turn logic that the opening roll is next.
-            ISS.boardstate = 18; // first human chooses move
+            // BOARDSTATE_WAITFORSTARTGAME tells the turn logic that the opening roll is next.
+            ISS.boardstate = BOARDSTATE_WAITFORSTARTGAME; // first human chooses move
         }
 
         private void TurnOffUnusedGraphs()
@@ -626,7 +626,7 @@ namespace Checkers
 
             
             ShowHelpArrows();
-            ISS.boardstate = 2;
+            ISS.boardstate = BOARDSTATE_FINDWHOISNEXT;
 
         }
       

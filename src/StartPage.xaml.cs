@@ -139,23 +139,7 @@ namespace Checkers
         private const int BOARDSTATE_ENDOFHUMANANIMATIONMOVINGPIECES = 29;
         private const int BOARDSTATE_TEST_ELORATINGS = 99;
 
-        // Other names the turn logic uses for the states above.
-        private const int BOARDSTATE_WAIT_FOR_START_BUTTON = BOARDSTATE_WAITFORSTARTGAME;
-        private const int BOARDSTATE_SHOWINITIALTHROWS = BOARDSTATE_ENDROTATION;
-        private const int BOARDSTATE_THROWNORMALDICE = BOARDSTATE_FINDWHOISNEXT;
-        private const int BOARDSTATE_NORMAL_THROWING_DICENOMSG = BOARDSTATE_COMPUTERTHROWINGDICE;
-        private const int BOARDSTATE_COMPUTERROTATEDICE = BOARDSTATE_COMPUTERDICEWAITTIME_ROTATING;
-        private const int BOARDSTATE_COMPUTERANIMATIONMOVINGPIECES = BOARDSTATE_COMPUTERMOVINGPIECES;
-        private const int BOARDSTATE_HUMANFIRSTTHROW = BOARDSTATE_HUMANTHROWINGDICE_PARTII;
-        private const int BOARDSTATE_WAIT_FOR_HUMAN_NEW_DICE_ROLL = BOARDSTATE_ENDOFHUMANANIMATIONMOVINGPIECES;
-        private const int BOARDSTATE_AIAUTOTEST_RUNTHROUGH_GAME = BOARDSTATE_TEST_ELORATINGS;
-
-        private const int BLACK = ISS.PLAYER_BLACK;
-        private const int WHITE = ISS.PLAYER_WHITE;
-        private const int HUMAN = ISS.PLAYER_HUMAN;
-        private const int CPU = ISS.PLAYER_PHONE;
         private const int EASYLEVEL = 1;
-        private const int MASTERGAME = GAME_TYPE_BACKGAMMON;
         private const int NUMBERZERO = 0;
         private const int NUMBERONE = 1;
         private const int TWOPLAYERS = 2;
