@@ -898,11 +898,11 @@ namespace Checkers
                     BlackPlayerBar.Stroke = OutlineWhitePegBrush;
                     if (typeofthickness == THICKNESSNORMAL)
                     {
-                        BlackPlayerBar.StrokeThickness = 2;
+                        BlackPlayerBar.StrokeThickness = BLACKTHINTOUCH;
                     }
                     else
                     {
-                        BlackPlayerBar.StrokeThickness = 6;
+                        BlackPlayerBar.StrokeThickness = BLACKTHICKTOUCH;
                     }
                     BlackPlayerBar.RadiusX = 16;
                     BlackPlayerBar.RadiusY = 16;
@@ -915,11 +915,11 @@ namespace Checkers
                     BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].Stroke = OutlineWhitePegBrush;
                     if (typeofthickness == THICKNESSNORMAL)
                     {
-                        BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].StrokeThickness = 2;
+                        BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].StrokeThickness = BLACKTHINTOUCH;
                     }
                     else
                     {
-                        BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].StrokeThickness = 6;
+                        BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].StrokeThickness = BLACKTHICKTOUCH;
                     }
                     BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].RadiusX = 16;
                     BlackPiece[thepoint, Math.Min(MainBoard.BlackPieces[thepoint] - 1, 4)].RadiusY = 16;
@@ -932,11 +932,11 @@ namespace Checkers
                     WhitePlayerBar.Stroke = OutlineBlackPegBrush;
                     if (typeofthickness == THICKNESSNORMAL)
                     {
-                        WhitePlayerBar.StrokeThickness = 4;
+                        WhitePlayerBar.StrokeThickness = WHITETHINTOUCH;
                     }
                     else
                     {
-                        WhitePlayerBar.StrokeThickness = 6;
+                        WhitePlayerBar.StrokeThickness = WHITETHICKTOUCH;
                     }
                     WhitePlayerBar.RadiusX = 16;
                     WhitePlayerBar.RadiusY = 16;
@@ -948,11 +948,11 @@ namespace Checkers
                     WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].Stroke = OutlineBlackPegBrush;
                     if (typeofthickness == THICKNESSNORMAL)
                     {
-                        WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].StrokeThickness = 4;
+                        WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].StrokeThickness = WHITETHINTOUCH;
                     }
                     else
                     {
-                        WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].StrokeThickness = 6;
+                        WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].StrokeThickness = WHITETHICKTOUCH;
                     }
                     WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].RadiusX = 16;
                     WhitePiece[25 - thepoint, Math.Min(MainBoard.WhitePieces[thepoint] - 1, 4)].RadiusY = 16;

@@ -270,21 +270,21 @@ namespace Checkers
             // the half and on whose turn it is. Moves that cross halves go straight.
             if ((frompoint == 0) || (topoint == 0) || (frompoint == 25) || (topoint == 25))
             {
-                typeofmovement = 0;
+                typeofmovement = PIECEMOVEMENT_LINE;
             }
             else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == 1)) ||
                 ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == 2)))
             {
-                typeofmovement = 2;
+                typeofmovement = PIECEMOVEMENT_UPSIDEDOWN_U;
             }
             else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == 2)) ||
             ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == 1)))
             {
-                typeofmovement = 1;
+                typeofmovement = PIECEMOVEMENT_U;
             }
             else
             {
-                typeofmovement = 0;
+                typeofmovement = PIECEMOVEMENT_LINE;
             }
             
             // The distance-based count is raised to MIN_PIECE_MOVE_STEPS, so it is never below that
@@ -328,13 +328,13 @@ namespace Checkers
 
             // Straight movement adds one to step, so the last frame (step = position - 1) lands on
             // the target. Example: position 4 and a 100 pixel gap give offsets 25, 50, 75, 100.
-            if (typeofmovement == 0){
+            if (typeofmovement == PIECEMOVEMENT_LINE){
                 py = (dy - latop) / (position);
                 px = (dx - laleft) / (position);
                 px = (step+1) * px;
                 py = (step+1) * py;
             }
-            else if (typeofmovement == 1){
+            else if (typeofmovement == PIECEMOVEMENT_U){
                 // Both control points sit 50 pixels below the lower of the two points (larger Top
                 // is lower on screen), so the checker arcs downward between them before arriving.
                 Q1y = Q2y = max + 50;
@@ -345,7 +345,7 @@ namespace Checkers
                 // coordinates are subtracted to get an offset.
                 px = px - a; py = py - c;
             }
-            else if (typeofmovement == 2)
+            else if (typeofmovement == PIECEMOVEMENT_UPSIDEDOWN_U)
             {
                 // Both control points sit 50 pixels above the higher of the two points, so the
                 // checker arcs upward between them.
@@ -566,7 +566,7 @@ namespace Checkers
                     if (tmr == null)
                     {
                         tmr = new DispatcherTimer();
-                        tmr.Interval = TimeSpan.FromMilliseconds(200);
+                        tmr.Interval = TimeSpan.FromMilliseconds(TIMER_TICK_WAIT_MILLISECONDS);
                         // Only the first load creates and starts the timer. Later navigations
                         // reuse it instead of adding another Tick handler.
                         tmr.Tick += new EventHandler(TimerTick);

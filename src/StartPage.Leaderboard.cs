@@ -65,7 +65,7 @@ namespace Checkers
             {
                 // Sends the new country with a fixed 0 and the current rating; the empty catch
                 // covers only a failure to start the call, not its result.
-                client.UpdateInfo27Async(3.ToString(), ISS.DeviceId, ISS.CountryName, ISS.PlayerName, 0, ISS.rating, "");
+                client.UpdateInfo27Async(GAME_ID_BACKGAMMON.ToString(), ISS.DeviceId, ISS.CountryName, ISS.PlayerName, 0, ISS.rating, "");
             }
             catch { }
 
@@ -75,7 +75,7 @@ namespace Checkers
             if (ISS.PlayerName != "" & ISS.PlayerName != "." & ISS.CountryName != "." & ISS.CountryName != "" & (ISS.PlayerName + "       ").Substring(0, 6) != "Player")
             {
                 UpdateOnlineScore();
-                client.RetrieveHighScoresBackgammonAsync(3);
+                client.RetrieveHighScoresBackgammonAsync(GAME_ID_BACKGAMMON);
             }
         }
 
@@ -94,7 +94,7 @@ namespace Checkers
 
             try
             {
-                client.UpdateInfo27Async(3.ToString(), ISS.DeviceId, ISS.CountryName, ISS.PlayerName, 0, ISS.rating, "");
+                client.UpdateInfo27Async(GAME_ID_BACKGAMMON.ToString(), ISS.DeviceId, ISS.CountryName, ISS.PlayerName, 0, ISS.rating, "");
             }
             catch { }
 
@@ -103,7 +103,7 @@ namespace Checkers
             if (ISS.PlayerName != "" & ISS.PlayerName != "." & ISS.CountryName != "." & ISS.CountryName != "" & (ISS.PlayerName + "       ").Substring(0, 6) != "Player")
             {
                 UpdateOnlineScore();
-                client.RetrieveHighScoresBackgammonAsync(3);
+                client.RetrieveHighScoresBackgammonAsync(GAME_ID_BACKGAMMON);
             }
         }
 
@@ -113,7 +113,7 @@ namespace Checkers
             ReloadLeaderboardButton.IsHitTestVisible = false;
             LoadingLeaderBoardWarning.Opacity = 1;
             LoadingLeaderBoardWarning.Text = "Loading Leaderboard";
-            client.RetrieveHighScoresBackgammonAsync(3);
+            client.RetrieveHighScoresBackgammonAsync(GAME_ID_BACKGAMMON);
         }
 
 

@@ -112,7 +112,7 @@ namespace Checkers
             {
                 // The submission is fire-and-forget. Any exception is swallowed so that a failure
                 // to start the online call never disturbs the end of the game.
-                client.SubmitHighScoreAdvancedBackgammonAsync(3.ToString(), ISS.DeviceId, ISS.PlayerName, ISS.CountryName, ISS.rating, ISS.gamesplayed,GimmeLevelString(ISS.rating),VERSION);
+                client.SubmitHighScoreAdvancedBackgammonAsync(GAME_ID_BACKGAMMON.ToString(), ISS.DeviceId, ISS.PlayerName, ISS.CountryName, ISS.rating, ISS.gamesplayed,GimmeLevelString(ISS.rating),VERSION);
             }
             catch
             {

@@ -311,25 +311,25 @@ namespace Checkers
             if (ISS.fastanimationOn != 1)
             {
                 //Slower animation
-                WAIT_HUMAN_GRACE_PERIOD = 5; //Longer thinking time for humans before showing "no moves possible"
-                WAIT_MAX_ROTATION_DICE = 2; //Longer rotation of dice
-                MAX_STEPS_SHOW_MESSAGEGRID = 20; //How fast the message window appears
+                WAIT_HUMAN_GRACE_PERIOD = WAIT_HUMAN_GRACE_PERIOD_slow; //Longer thinking time for humans before showing "no moves possible"
+                WAIT_MAX_ROTATION_DICE = WAIT_MAX_ROTATION_DICE_slow; //Longer rotation of dice
+                MAX_STEPS_SHOW_MESSAGEGRID = MAX_STEPS_SHOW_MESSAGEGRID_slow; //How fast the message window appears
                 // A bigger divisor means more, shorter steps per move, so a higher value here
                 // gives faster visible movement in this mode. MIN_PIECE_MOVE_STEPS sets the lowest
                 // number of steps.
-                DIVIDE_PIECE_MOVING_LENGTH_BY = 5; //Piece movement speed
-                MIN_PIECE_MOVE_STEPS = 18; //min num of steps in piece movement
-                INFOPANELHIDESPEED = 2; //The hide info panel speed
+                DIVIDE_PIECE_MOVING_LENGTH_BY = DIVIDE_PIECE_MOVING_LENGTH_BY_slow; //Piece movement speed
+                MIN_PIECE_MOVE_STEPS = MIN_PIECE_MOVE_STEPS_slow; //min num of steps in piece movement
+                INFOPANELHIDESPEED = INFOPANELHIDESPEED_slow; //The hide info panel speed
             }
             else
             {
                 //Fast Animation
-                WAIT_HUMAN_GRACE_PERIOD = 3; //Shorter thinking time for humans before showing "no moves possible"
-                WAIT_MAX_ROTATION_DICE = 1; //Shorter rotation of dice
-                MAX_STEPS_SHOW_MESSAGEGRID = 10; //How fast the message window appears
-                DIVIDE_PIECE_MOVING_LENGTH_BY = 10; //Piece movement speed
-                MIN_PIECE_MOVE_STEPS = 12; //min num of steps in piece movement
-                INFOPANELHIDESPEED = 4; //The hide info panel speed
+                WAIT_HUMAN_GRACE_PERIOD = WAIT_HUMAN_GRACE_PERIOD_fast; //Shorter thinking time for humans before showing "no moves possible"
+                WAIT_MAX_ROTATION_DICE = WAIT_MAX_ROTATION_DICE_fast; //Shorter rotation of dice
+                MAX_STEPS_SHOW_MESSAGEGRID = MAX_STEPS_SHOW_MESSAGEGRID_fast; //How fast the message window appears
+                DIVIDE_PIECE_MOVING_LENGTH_BY = DIVIDE_PIECE_MOVING_LENGTH_BY_fast; //Piece movement speed
+                MIN_PIECE_MOVE_STEPS = MIN_PIECE_MOVE_STEPS_fast; //min num of steps in piece movement
+                INFOPANELHIDESPEED = INFOPANELHIDESPEED_fast; //The hide info panel speed
 
             }
 
@@ -686,8 +686,8 @@ namespace Checkers
                     if (BlackPiece[j, k] == null)
                     {
                         BlackPiece[j, k] = new Rectangle();
-                        BlackPiece[j, k].Height = 32;
-                        BlackPiece[j, k].Width = 32;
+                        BlackPiece[j, k].Height = BoardPieceSize;
+                        BlackPiece[j, k].Width = BoardPieceSize;
                         BlackPiece[j, k].HorizontalAlignment = HorizontalAlignment.Left;
                         BlackPiece[j, k].VerticalAlignment = VerticalAlignment.Top;
                         BlackPiece[j, k].Fill = BlackPegBrush;
@@ -704,25 +704,25 @@ namespace Checkers
                                 // BoardDrawPiecesXDelta per point. Stack slot k rises from
                                 // BoardDrawPiecesYRow2 by BoardPieceSize each, so k = 0 is the
                                 // lowest piece.
-                                BlackPiece[j, k].Margin = new Thickness(688.0 - BoardDrawPiecesXDelta * (j - 1), (double)(BoardDrawPiecesYRow2 - k*BoardPieceSize), 0, 0);
+                                BlackPiece[j, k].Margin = new Thickness(688.0 - BoardDrawPiecesXDelta * (j - 1), BoardDrawPiecesYRow2 - k*BoardPieceSize, 0, 0);
                             }
                             else //points up, left half
                             {
                                 // Points 7 to 12 use (12 - (j - 1)), so point 7 gets 6 deltas and
                                 // point 12 gets 1, counting right to left from x -33.
-                                BlackPiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * (12 - (j - 1)), (double)(BoardDrawPiecesYRow2 - k * BoardPieceSize), 0, 0);
+                                BlackPiece[j, k].Margin = new Thickness(BoardDrawPiecesXStart + BoardDrawPiecesXDelta * (12 - (j - 1)), BoardDrawPiecesYRow2 - k * BoardPieceSize, 0, 0);
                             }
                         }
                         else if (j - 1 < 18) //points down, left half
                         {
                             // Points 13 to 18 on the upper left count left to right from x -33.
-                            BlackPiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * ((j - 1) - 11), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            BlackPiece[j, k].Margin = new Thickness(BoardDrawPiecesXStart + BoardDrawPiecesXDelta * ((j - 1) - 11), BoardDrawPiecesYRow1 + k * BoardPieceSize, 0, 0);
                         }
                         else //points down, right half
                         {
                             // Points 19 to 24 on the upper right start at x 346 and step by
                             // BoardDrawPiecesXDelta.
-                            BlackPiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - 17), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            BlackPiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - 17), BoardDrawPiecesYRow1 + k * BoardPieceSize, 0, 0);
                         
                         }
                         GameGrid.Children.Add(BlackPiece[j, k]);
@@ -731,8 +731,8 @@ namespace Checkers
                     if (WhitePiece[j, k] == null)
                     {
                         WhitePiece[j, k] = new Rectangle();
-                        WhitePiece[j, k].Height = 32;
-                        WhitePiece[j, k].Width = 32;
+                        WhitePiece[j, k].Height = BoardPieceSize;
+                        WhitePiece[j, k].Width = BoardPieceSize;
                         WhitePiece[j, k].HorizontalAlignment = HorizontalAlignment.Left;
                         WhitePiece[j, k].VerticalAlignment = VerticalAlignment.Top;
                         WhitePiece[j, k].Fill = WhitePegBrush;
@@ -743,23 +743,23 @@ namespace Checkers
                         {
                             if (j - 1 < 6) //points up, right half
                             {
-                                WhitePiece[j, k].Margin = new Thickness(688.0 - BoardDrawPiecesXDelta * (j - 1), (double)(BoardDrawPiecesYRow2 - k * BoardPieceSize), 0, 0);
+                                WhitePiece[j, k].Margin = new Thickness(688.0 - BoardDrawPiecesXDelta * (j - 1), BoardDrawPiecesYRow2 - k * BoardPieceSize, 0, 0);
                             }
                             else //points up, left half
                             {
                                 // Same layout as the black pieces; a white and a black rectangle
                                 // share each slot, so a point can switch colour by opacity rather
                                 // than by moving shapes.
-                                WhitePiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * (12 - (j - 1)), (double)(BoardDrawPiecesYRow2 - k * BoardPieceSize), 0, 0);
+                                WhitePiece[j, k].Margin = new Thickness(BoardDrawPiecesXStart + BoardDrawPiecesXDelta * (12 - (j - 1)), BoardDrawPiecesYRow2 - k * BoardPieceSize, 0, 0);
                             }
                         }
                         else if (j - 1 < 18) //points down, left half
                         {
-                            WhitePiece[j, k].Margin = new Thickness(-33.0 + BoardDrawPiecesXDelta * ((j - 1) - 11), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            WhitePiece[j, k].Margin = new Thickness(BoardDrawPiecesXStart + BoardDrawPiecesXDelta * ((j - 1) - 11), BoardDrawPiecesYRow1 + k * BoardPieceSize, 0, 0);
                         }
                         else //points down, right half
                         {
-                            WhitePiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - 17), (double)(BoardDrawPiecesYRow1 + k * BoardPieceSize), 0, 0);
+                            WhitePiece[j, k].Margin = new Thickness(346.0 + BoardDrawPiecesXDelta * ((j - 1) - 17), BoardDrawPiecesYRow1 + k * BoardPieceSize, 0, 0);
 
                         }
                         GameGrid.Children.Add(WhitePiece[j, k]);
@@ -817,8 +817,8 @@ namespace Checkers
 
             //Initialize Move Animation Piece
 
-            MovingPiece.Height = 32;
-            MovingPiece.Width = 32;
+            MovingPiece.Height = BoardPieceSize;
+            MovingPiece.Width = BoardPieceSize;
             MovingPiece.HorizontalAlignment = HorizontalAlignment.Left;
             MovingPiece.VerticalAlignment = VerticalAlignment.Top;
             MovingPiece.Fill = BlackPegBrush;

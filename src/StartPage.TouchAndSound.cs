@@ -675,7 +675,7 @@ namespace Checkers
             LoadingLeaderBoardWarning.Opacity = 1;
             LoadingLeaderBoardWarning.Text = "Loading Leaderboard";
 
-            client.RetrieveHighScoresBackgammonAsync(3);
+            client.RetrieveHighScoresBackgammonAsync(GAME_ID_BACKGAMMON);
             // The rating is shown at once from local settings, without waiting for the web reply.
             PlayerELOScore.Text = "Your rating: " + ISS.rating.ToString();
 
