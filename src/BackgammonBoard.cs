@@ -515,19 +515,19 @@ namespace Checkers
                     // set only for exactly 3.
                     if (checkers >= 2) { x[5 * k + 2] = 1; }
                     if (checkers == 3) { x[5 * k + 3] = 1; }
-                    if (checkers >= 4) { x[5 * k + 4] = (float)((float)(checkers - 3) / (float)2); }
+                    if (checkers >= 4) { x[5 * k + 4] = (checkers - 3) / 2.0; }
                 }
             }
 
             if (turn == 1)
             {
-                x[120] = (float)WhitePieces[25] / (float)2;
-                x[121] = (float)BlackPieces[0] / 15d;
+                x[120] = WhitePieces[25] / 2.0;
+                x[121] = BlackPieces[0] / 15d;
             }
             else
             {
-                x[120] = (float)BlackPieces[25] / (float)2;
-                x[121] = (float)WhitePieces[0] / 15d;
+                x[120] = BlackPieces[25] / 2.0;
+                x[121] = WhitePieces[0] / 15d;
             }
         }
 

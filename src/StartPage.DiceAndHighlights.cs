@@ -311,7 +311,7 @@ namespace Checkers
                                 if (ISS.balanceofdoublesinthisgame >= 1)
                                 {
                                     double randompick = nxtRnd.NextDouble();
-                                    if (randompick > (1.0 / (double)ISS.balanceofdoublesinthisgame))
+                                    if (randompick > (1.0 / ISS.balanceofdoublesinthisgame))
                                     {
                                         // The rethrow also advances the shared index, so it
                                         // consumes two more table entries.
@@ -342,7 +342,7 @@ namespace Checkers
                                 if (ISS.balanceofdoublesinthisgame <= -1)
                                 {
                                     double randompick = nxtRnd.NextDouble();
-                                    if (randompick > Math.Abs(1.0 / (double)ISS.balanceofdoublesinthisgame))
+                                    if (randompick > Math.Abs(1.0 / ISS.balanceofdoublesinthisgame))
                                     {
                                         dice1 = RandomOrgDice[ISS.nextrandomnumber];
                                         ISS.nextrandomnumber++;

@@ -318,7 +318,7 @@ namespace Checkers
 
             // t runs from 0 toward 1 as step goes from 0 to position; with step equal to position
             // the curve ends exactly on the target point, and a position of 0 divides by zero.
-            double t = (double)step/(double)position;
+            double t = (double)step/position;
                 // m(t,x) = (1-t)^3*wartośćP1 + 3*t*(1-t)^2*wartośćT1 + 3*t^2*(1-t)*wartośćP2 + t^3*wartośćP2
             
             double Q1x = a + px;

@@ -675,7 +675,7 @@ namespace Checkers
                     {
                         // Dimming goes from 1 at step 0 down to 0.5 at the last step. For example,
                         // at step 15 of 30 the opacity is 1 − 0.5 / 2 = 0.75.
-                        DimCurrentPage(1 - ((double)messagegridanimationstep / (double)MAX_STEPS_SHOW_MESSAGEGRID)/ 2);
+                        DimCurrentPage(1 - ((double)messagegridanimationstep / MAX_STEPS_SHOW_MESSAGEGRID)/ 2);
 
                         MoveMessageGrid(messagegridanimationstep);
                         messagegridanimationstep++;
@@ -687,7 +687,7 @@ namespace Checkers
                 {
                     if (messagegridanimationstep > 0)
                     {
-                        DimCurrentPage(1 - ((double)messagegridanimationstep / (double)MAX_STEPS_SHOW_MESSAGEGRID)/2);
+                        DimCurrentPage(1 - ((double)messagegridanimationstep / MAX_STEPS_SHOW_MESSAGEGRID)/2);
                         messagegridanimationstep--;
                         // The step is decremented before the move, so the grid is positioned one
                         // step behind the dimming. The grid reaches step −1 before

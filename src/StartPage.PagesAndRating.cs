@@ -26,7 +26,7 @@ namespace Checkers
             }
 
             // A resignation is recorded as a plain loss (typeofwin 0) at the current level.
-            this.AddLose(ISS.level, (int)0);
+            this.AddLose(ISS.level, 0);
             
             // The stored "startedgame" flag is cleared so the resigned game is not offered for
             // resume on the next launch.
@@ -821,10 +821,10 @@ namespace Checkers
                 ISS.IsTrial = s.GetValueOrDefault("istrial", false);
                 ISS.balanceofdoublesinthisgame = s.GetValueOrDefault("doublebalance",0);
 
-                ISS.dice_value[0] = s.GetValueOrDefault("dice0", (int)0);
-                ISS.dice_value[1] = s.GetValueOrDefault("dice1", (int)0);
-                ISS.dice_value[2] = s.GetValueOrDefault("dice2", (int)0);
-                ISS.dice_value[3] = s.GetValueOrDefault("dice3", (int)0);
+                ISS.dice_value[0] = s.GetValueOrDefault("dice0", 0);
+                ISS.dice_value[1] = s.GetValueOrDefault("dice1", 0);
+                ISS.dice_value[2] = s.GetValueOrDefault("dice2", 0);
+                ISS.dice_value[3] = s.GetValueOrDefault("dice3", 0);
 
                 LoadMainBoardFromIsolatedStorage();
 
@@ -905,13 +905,13 @@ namespace Checkers
             // The four levels and three win types match the keys written by AddWin and AddLose.
             for (int o = 0; o < 4; o++)
             {
-                ISS.wongames[o, 0] = s.GetValueOrDefault("LW" + o.ToString() + "0", (int)(0)); //default
-                ISS.wongames[o, 1] = s.GetValueOrDefault("LW" + o.ToString() + "1", (int)(0)); //gammon
-                ISS.wongames[o, 2] = s.GetValueOrDefault("LW" + o.ToString() + "2", (int)(0)); //backgammon
+                ISS.wongames[o, 0] = s.GetValueOrDefault("LW" + o.ToString() + "0", 0); //default
+                ISS.wongames[o, 1] = s.GetValueOrDefault("LW" + o.ToString() + "1", 0); //gammon
+                ISS.wongames[o, 2] = s.GetValueOrDefault("LW" + o.ToString() + "2", 0); //backgammon
 
-                ISS.lostgames[o, 0] = s.GetValueOrDefault("LL" + o.ToString() + "0", (int)(0)); //default
-                ISS.lostgames[o, 1] = s.GetValueOrDefault("LL" + o.ToString() + "1", (int)(0)); //gammon
-                ISS.lostgames[o, 2] = s.GetValueOrDefault("LL" + o.ToString() + "2", (int)(0)); //backgammon
+                ISS.lostgames[o, 0] = s.GetValueOrDefault("LL" + o.ToString() + "0", 0); //default
+                ISS.lostgames[o, 1] = s.GetValueOrDefault("LL" + o.ToString() + "1", 0); //gammon
+                ISS.lostgames[o, 2] = s.GetValueOrDefault("LL" + o.ToString() + "2", 0); //backgammon
 
             }
 

@@ -427,18 +427,18 @@ namespace Checkers
             if (ISS.startedgame && ISS.boardstate != StartPage.BOARDSTATE_ENDGAME) // if a game in progress we cannot reset some of the parameters
             {
                 ShowSettingsMessage("Touch a setting to change it.\nGreyed out options cannot be changed during a game in progress.");
-                ((System.Windows.UIElement)DifficultySettingR).IsHitTestVisible = ((System.Windows.UIElement)DifficultySettingT).IsHitTestVisible = false;
-                ((System.Windows.UIElement)DifficultySettingR).Opacity = ((System.Windows.UIElement)DifficultySettingT).Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;
-                ((System.Windows.UIElement)PlayerNumSettingR).IsHitTestVisible = ((System.Windows.UIElement)PlayerNumSettingT).IsHitTestVisible = false;
-                ((System.Windows.UIElement)PlayerNumSettingR).Opacity = ((System.Windows.UIElement)PlayerNumSettingT).Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;
-                ((System.Windows.UIElement)CubeSettingR).IsHitTestVisible = ((System.Windows.UIElement)CubeSettingT).IsHitTestVisible = false;
-                ((System.Windows.UIElement)CubeSettingR).Opacity = ((System.Windows.UIElement)CubeSettingT).Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;
-                ((System.Windows.UIElement)PlayerColorSettingR).IsHitTestVisible = ((System.Windows.UIElement)PlayerColorSettingT).IsHitTestVisible = false;
-                ((System.Windows.UIElement)PlayerColorSettingR).Opacity = ((System.Windows.UIElement)PlayerColorSettingT).Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;                               
-                ((System.Windows.UIElement)ScoredGameR).IsHitTestVisible = ((System.Windows.UIElement)ScoredGameT).IsHitTestVisible = false;
-                ((System.Windows.UIElement)ScoredGameR).Opacity = ((System.Windows.UIElement)ScoredGameT).Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;                
-                ((System.Windows.UIElement)TypeGameSettingR).IsHitTestVisible = ((System.Windows.UIElement)TypeGameSettingT).IsHitTestVisible = false;
-                ((System.Windows.UIElement)TypeGameSettingR).Opacity = ((System.Windows.UIElement)TypeGameSettingT).Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;                
+                DifficultySettingR.IsHitTestVisible = DifficultySettingT.IsHitTestVisible = false;
+                DifficultySettingR.Opacity = DifficultySettingT.Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;
+                PlayerNumSettingR.IsHitTestVisible = PlayerNumSettingT.IsHitTestVisible = false;
+                PlayerNumSettingR.Opacity = PlayerNumSettingT.Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;
+                CubeSettingR.IsHitTestVisible = CubeSettingT.IsHitTestVisible = false;
+                CubeSettingR.Opacity = CubeSettingT.Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;
+                PlayerColorSettingR.IsHitTestVisible = PlayerColorSettingT.IsHitTestVisible = false;
+                PlayerColorSettingR.Opacity = PlayerColorSettingT.Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;                               
+                ScoredGameR.IsHitTestVisible = ScoredGameT.IsHitTestVisible = false;
+                ScoredGameR.Opacity = ScoredGameT.Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;                
+                TypeGameSettingR.IsHitTestVisible = TypeGameSettingT.IsHitTestVisible = false;
+                TypeGameSettingR.Opacity = TypeGameSettingT.Opacity = StartPage.DIMMED_PIECE_MOVE_OPACITY;                
             }
             else
             {
@@ -446,18 +446,18 @@ namespace Checkers
                 // to full opacity and hit-testable; adding a locked option means touching both
                 // branches.
                 ShowSettingsMessage("Touch a setting to change it.");
-                ((System.Windows.UIElement)DifficultySettingR).IsHitTestVisible = ((System.Windows.UIElement)DifficultySettingT).IsHitTestVisible = true;
-                ((System.Windows.UIElement)DifficultySettingR).Opacity = ((System.Windows.UIElement)DifficultySettingT).Opacity = 1;
-                ((System.Windows.UIElement)PlayerNumSettingR).IsHitTestVisible = ((System.Windows.UIElement)PlayerNumSettingT).IsHitTestVisible = true;
-                ((System.Windows.UIElement)PlayerNumSettingR).Opacity = ((System.Windows.UIElement)PlayerNumSettingT).Opacity = 1;
-                ((System.Windows.UIElement)CubeSettingR).IsHitTestVisible = ((System.Windows.UIElement)CubeSettingT).IsHitTestVisible = true;
-                ((System.Windows.UIElement)CubeSettingR).Opacity = ((System.Windows.UIElement)CubeSettingT).Opacity = 1;
-                ((System.Windows.UIElement)PlayerColorSettingR).IsHitTestVisible = ((System.Windows.UIElement)PlayerColorSettingT).IsHitTestVisible = true;
-                ((System.Windows.UIElement)PlayerColorSettingR).Opacity = ((System.Windows.UIElement)PlayerColorSettingT).Opacity = 1;
-                ((System.Windows.UIElement)ScoredGameR).IsHitTestVisible = ((System.Windows.UIElement)ScoredGameT).IsHitTestVisible = true;
-                ((System.Windows.UIElement)ScoredGameR).Opacity = ((System.Windows.UIElement)ScoredGameT).Opacity = 1;                
-                ((System.Windows.UIElement)TypeGameSettingR).IsHitTestVisible = ((System.Windows.UIElement)TypeGameSettingT).IsHitTestVisible = true;
-                ((System.Windows.UIElement)TypeGameSettingR).Opacity = ((System.Windows.UIElement)TypeGameSettingT).Opacity = 1;  
+                DifficultySettingR.IsHitTestVisible = DifficultySettingT.IsHitTestVisible = true;
+                DifficultySettingR.Opacity = DifficultySettingT.Opacity = 1;
+                PlayerNumSettingR.IsHitTestVisible = PlayerNumSettingT.IsHitTestVisible = true;
+                PlayerNumSettingR.Opacity = PlayerNumSettingT.Opacity = 1;
+                CubeSettingR.IsHitTestVisible = CubeSettingT.IsHitTestVisible = true;
+                CubeSettingR.Opacity = CubeSettingT.Opacity = 1;
+                PlayerColorSettingR.IsHitTestVisible = PlayerColorSettingT.IsHitTestVisible = true;
+                PlayerColorSettingR.Opacity = PlayerColorSettingT.Opacity = 1;
+                ScoredGameR.IsHitTestVisible = ScoredGameT.IsHitTestVisible = true;
+                ScoredGameR.Opacity = ScoredGameT.Opacity = 1;                
+                TypeGameSettingR.IsHitTestVisible = TypeGameSettingT.IsHitTestVisible = true;
+                TypeGameSettingR.Opacity = TypeGameSettingT.Opacity = 1;  
             }
 
         }
