@@ -151,8 +151,6 @@ namespace Checkers
 
         void LoadCountries()
         {
-            string DevId = s.GetValueOrDefault<string>("DeviceId", "x");
-            List<Countries> listmatch = new List<Countries>();
             this.Dispatcher.BeginInvoke(delegate()
             {
                 List<Countries> listnames = new List<Countries>();

@@ -598,9 +598,7 @@ namespace Checkers
         private int ComputerTurn()
         {
 
-            int bestmoveindex = FindAllMovesAndBestScore(ISS.dice_value, ISS.NextTurn, true);
-
-            return bestmoveindex;
+            return FindAllMovesAndBestScore(ISS.dice_value, ISS.NextTurn, true);
         }
 
         private void ShowHelpArrows()

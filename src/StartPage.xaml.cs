@@ -17,7 +17,6 @@ using System.IO.IsolatedStorage;
 using System.Windows.Media.Imaging;
 using Microsoft.Phone.Controls;
 using Microsoft.Phone.Tasks;
-using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Xml.Serialization;
 using System.Diagnostics;
@@ -503,7 +502,7 @@ namespace Checkers
             // Saving immediately means the chosen level survives the app being closed or
             // tombstoned before the page is left.
             s.AddOrUpdateValue("Level", ISS.level);
-            s.Save(); ;
+            s.Save();
             DifficultySetting_Status();
         }
 
