@@ -450,8 +450,7 @@ namespace Checkers
                 }
             }
 
-            // SetWeights fills the input vector x; it does not change the weights wr and wc.
-            SetWeights(turn);
+            SetInputs(turn);
             score = 0;
 
             // Uses the race flag passed in, not the RaceGame field.
@@ -481,7 +480,7 @@ namespace Checkers
         /// Encodes the board into 122 inputs. There are 5 per point for 24 points, then the
         /// opponent's bar count / 2 and the mover's borne-off count / 15.
         /// </summary>
-        public void SetWeights(int turn)
+        public void SetInputs(int turn)
         {
             for (int k = 0; k < 122; k++)
             {
@@ -532,14 +531,14 @@ namespace Checkers
         }
 
         /// <summary>
-        /// Reused by every call and overwritten fully by SetWeights, so concurrent evaluations on
+        /// Reused by every call and overwritten fully by SetInputs, so concurrent evaluations on
         /// one board would clash.
         /// </summary>
         public double[] x = new double[122];
 
         /// <summary>
         /// Weights for race positions, 122 entries aligned with x. Order and length must stay in
-        /// step with SetWeights.
+        /// step with SetInputs.
         /// </summary>
         public double[] wr =
         { //race game weights

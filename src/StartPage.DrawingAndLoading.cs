@@ -561,7 +561,7 @@ namespace Checkers
                 case 7:
                     // This subscription has no null guard. Each time step 7 runs, another handler
                     // is attached.
-                    BackKeyPress += new EventHandler<CancelEventArgs>(MainPage_BackKeyPress);
+                    BackKeyPress += new EventHandler<CancelEventArgs>(StartPage_BackKeyPress);
 
                     if (tmr == null)
                     {

@@ -127,7 +127,7 @@ namespace Checkers
         /// </summary>
         string Clean(string inputtext)
         {
-            string C = "";
+            string cleantext = "";
             for (int i2 = 0; i2 < inputtext.Length; i2++)
             {
                 string thischar = inputtext.Substring(i2, 1);
@@ -139,14 +139,14 @@ namespace Checkers
                     (string.CompareOrdinal(thischar, "0") >= 0 & string.CompareOrdinal(thischar, "9") <= 0) |
                     ((thischar == "_") | (thischar == "-") | (thischar == ".") | (thischar == "(") | (thischar == ")") | (thischar == "!") | (thischar == "#") | (thischar == " ")))
                 {
-                    C = C + thischar;
+                    cleantext = cleantext + thischar;
                 }
                 else
                 {
-                    C = C + "_";
+                    cleantext = cleantext + "_";
                 }
             }
-            return C;
+            return cleantext;
         }
 
         void LoadCountries()
@@ -178,11 +178,11 @@ namespace Checkers
 
                 // Selects the entry whose name matches the stored country; with no match nothing
                 // is selected.
-                foreach (Countries countrydeviceid in listnames)
+                foreach (Countries listedcountry in listnames)
                 {
-                    if (countrydeviceid.CountryName == ISS.CountryName)
+                    if (listedcountry.CountryName == ISS.CountryName)
                     {
-                        CountryListPicker.SelectedItem = countrydeviceid;
+                        CountryListPicker.SelectedItem = listedcountry;
                     }
                 }
 
@@ -225,10 +225,10 @@ namespace Checkers
                     // contents.
                     LeaderboardList.ItemsSource = null;
 
-                    int numdecksreturned = e.Result.Length;
-                    if (numdecksreturned > 0)
+                    int numplayersreturned = e.Result.Length;
+                    if (numplayersreturned > 0)
                     {
-                        for (int i1 = 0; i1 < numdecksreturned; i1++)
+                        for (int i1 = 0; i1 < numplayersreturned; i1++)
                         {
                             String newcountry = e.Result[i1].Country;
                             int Experience = e.Result[i1].Experience;

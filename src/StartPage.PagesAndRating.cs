@@ -684,7 +684,7 @@ namespace Checkers
         }
         
         /// <summary>
-        /// Despite its name, fontsize is passed straight to FontSize. numberofbuttons must be 1
+        /// fontsize is passed straight to FontSize. numberofbuttons must be 1
         /// (OK) or 2 (Yes/No); any other value shows an error and leaves the text set.
         /// </summary>
         private void StartShowMessageGrid(string themessage, int fontsize, int numberofbuttons)
@@ -773,7 +773,7 @@ namespace Checkers
         //BackButton
         private void BackButtonClick(object sender, RoutedEventArgs e)
         {
-            MainPage_BackKeyPress(null, null);
+            StartPage_BackKeyPress(null, null);
         }
 
 

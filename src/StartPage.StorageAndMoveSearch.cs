@@ -94,9 +94,9 @@ namespace Checkers
         private string CalculateDeviceID()
         {
             // This deviceID is the only way to know if the user registered with us is the same user connecting now.
-            object x1;
+            object uniqueid;
             string myDeviceId="";
-            if (Microsoft.Phone.Info.DeviceExtendedProperties.TryGetValue("DeviceUniqueId", out x1))
+            if (Microsoft.Phone.Info.DeviceExtendedProperties.TryGetValue("DeviceUniqueId", out uniqueid))
             {
                 myDeviceId = "";
                 string hex = "0123456789ABCDEF";
@@ -106,7 +106,7 @@ namespace Checkers
                 {
                     // Each byte becomes two hex digits. For example, 167 gives 167 / 16 = 10 ('A')
                     // and 167 % 16 = 7 ('7'), producing "A7".
-                    byte w = Convert.ToByte(((byte[])x1)[v]);
+                    byte w = Convert.ToByte(((byte[])uniqueid)[v]);
                     x = Convert.ToInt16(w / 16);
                     y = Convert.ToInt16(w % 16);
                     myDeviceId += hex.Substring(x, 1) + hex.Substring(y, 1);
@@ -139,7 +139,7 @@ namespace Checkers
         /// title page itself, Back is left alone so the app can exit. e may be null when called
         /// directly.
         /// </summary>
-        public void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        public void StartPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (MessageGrid.Opacity != 0)
             {
