@@ -783,48 +783,48 @@ namespace Checkers
         {
             ISS.AppVersion = s.GetValueOrDefault("Version", "x");
             // A new player starts at 1000, the top of "Learning" in GimmeLevelString.
-            ISS.rating = s.GetValueOrDefault("rating", 1000);
+            ISS.rating = s.GetValueOrDefault("rating", ISS.ratingDefault);
             ISS.PlayerName = s.GetValueOrDefault("TagName", "");
             ISS.CountryName = s.GetValueOrDefault("Country", "");
             ISS.DeviceId = s.GetValueOrDefault("DeviceId", "x");
-            ISS.level = s.GetValueOrDefault("Level", 3);
-            ISS.blackplayer = s.GetValueOrDefault("BlackPlyr", 1);
-            ISS.whiteplayer = s.GetValueOrDefault("WhitePlyr", 2);
-            ISS.playercolor = s.GetValueOrDefault("PlayerColor", 1);
-            ISS.numberplayers = s.GetValueOrDefault("NumPlyrs", 1);
+            ISS.level = s.GetValueOrDefault("Level", ISS.PlayingLevelDefault);
+            ISS.blackplayer = s.GetValueOrDefault("BlackPlyr", ISS.blackplayerDefault);
+            ISS.whiteplayer = s.GetValueOrDefault("WhitePlyr", ISS.whiteplayerDefault);
+            ISS.playercolor = s.GetValueOrDefault("PlayerColor", ISS.playercolorDefault);
+            ISS.numberplayers = s.GetValueOrDefault("NumPlyrs", ISS.numberplayersDefault);
             ISS.IsRatedGame = s.GetValueOrDefault("IsRatedGame", true);
-            ISS.soundOn = s.GetValueOrDefault("SoundOnOrOff", 1);
-            ISS.helpOn = s.GetValueOrDefault("HelpOn", 1);
-            ISS.numberingOn = s.GetValueOrDefault("Numbering", 1);
-            ISS.fastanimationOn = s.GetValueOrDefault("FastAnimation", 2);
+            ISS.soundOn = s.GetValueOrDefault("SoundOnOrOff", ISS.soundOnDefault);
+            ISS.helpOn = s.GetValueOrDefault("HelpOn", ISS.helpOnDefault);
+            ISS.numberingOn = s.GetValueOrDefault("Numbering", ISS.NumberingDefault);
+            ISS.fastanimationOn = s.GetValueOrDefault("FastAnimation", ISS.fastanimationOnDefault);
             UpdateFastAnimationVariables();
-            ISS.cubeOn = s.GetValueOrDefault("CubeOn", 2);
-            ISS.dicethrowoption = s.GetValueOrDefault("DiceMode", 1);
-            ISS.typeofgame = s.GetValueOrDefault("TypeOfGame", 1);
-            ISS.matchsetting = s.GetValueOrDefault("MatchLength", 1);
-            ISS.jacobyOn = s.GetValueOrDefault("JacobyOn", 2);            
+            ISS.cubeOn = s.GetValueOrDefault("CubeOn", ISS.cubeOnDefault);
+            ISS.dicethrowoption = s.GetValueOrDefault("DiceMode", ISS.dicethrowDefault);
+            ISS.typeofgame = s.GetValueOrDefault("TypeOfGame", ISS.typeofgameDefault);
+            ISS.matchsetting = s.GetValueOrDefault("MatchLength", ISS.matchsettingDefault);
+            ISS.jacobyOn = s.GetValueOrDefault("JacobyOn", ISS.jacobyOnDefault);            
             
-            ISS.gamesplayed = s.GetValueOrDefault("gamesplayed", 0);
+            ISS.gamesplayed = s.GetValueOrDefault("gamesplayed", ISS.gamesplayedDefault);
 
-            ISS.firsttimerun = s.GetValueOrDefault("1strun", 0);
+            ISS.firsttimerun = s.GetValueOrDefault("1strun", ISS.firsttimerunDefault);
 
-            ISS.nextrandomnumber = s.GetValueOrDefault("nxtrnd", 0);
+            ISS.nextrandomnumber = s.GetValueOrDefault("nxtrnd", ISS.nextrandomnumberDefault);
             ISS.startedgame = s.GetValueOrDefault("startedgame", false);
             // Board state, dice and turn are restored only when a game was in progress. Otherwise
             // the app starts on the title page with BOARDSTATE_STARTPAGE.
             if (ISS.startedgame == true)
             {
-                ISS.page_status = s.GetValueOrDefault<byte>("pagestatus", PAGE_START);
-                ISS.boardstate = s.GetValueOrDefault("boardstate", BOARDSTATE_STARTPAGE);
-                ISS.NextTurn = s.GetValueOrDefault("nxtturn", 0);
+                ISS.page_status = s.GetValueOrDefault("pagestatus", ISS.page_statusDefault);
+                ISS.boardstate = s.GetValueOrDefault("boardstate", ISS.boardstateDefault);
+                ISS.NextTurn = s.GetValueOrDefault("nxtturn", ISS.NextTurnDefault);
 
                 ISS.IsTrial = s.GetValueOrDefault("istrial", false);
-                ISS.balanceofdoublesinthisgame = s.GetValueOrDefault("doublebalance",0);
+                ISS.balanceofdoublesinthisgame = s.GetValueOrDefault("doublebalance", ISS.balanceddoublesDefault);
 
-                ISS.dice_value[0] = s.GetValueOrDefault("dice0", 0);
-                ISS.dice_value[1] = s.GetValueOrDefault("dice1", 0);
-                ISS.dice_value[2] = s.GetValueOrDefault("dice2", 0);
-                ISS.dice_value[3] = s.GetValueOrDefault("dice3", 0);
+                ISS.dice_value[0] = s.GetValueOrDefault("dice0", ISS.dice_valueDefault);
+                ISS.dice_value[1] = s.GetValueOrDefault("dice1", ISS.dice_valueDefault);
+                ISS.dice_value[2] = s.GetValueOrDefault("dice2", ISS.dice_valueDefault);
+                ISS.dice_value[3] = s.GetValueOrDefault("dice3", ISS.dice_valueDefault);
 
                 LoadMainBoardFromIsolatedStorage();
 
@@ -905,13 +905,13 @@ namespace Checkers
             // The four levels and three win types match the keys written by AddWin and AddLose.
             for (int o = 0; o < 4; o++)
             {
-                ISS.wongames[o, 0] = s.GetValueOrDefault("LW" + o.ToString() + "0", 0); //default
-                ISS.wongames[o, 1] = s.GetValueOrDefault("LW" + o.ToString() + "1", 0); //gammon
-                ISS.wongames[o, 2] = s.GetValueOrDefault("LW" + o.ToString() + "2", 0); //backgammon
+                ISS.wongames[o, 0] = s.GetValueOrDefault("LW" + o.ToString() + "0", ISS.wongamesDefault); //default
+                ISS.wongames[o, 1] = s.GetValueOrDefault("LW" + o.ToString() + "1", ISS.wongamesDefault); //gammon
+                ISS.wongames[o, 2] = s.GetValueOrDefault("LW" + o.ToString() + "2", ISS.wongamesDefault); //backgammon
 
-                ISS.lostgames[o, 0] = s.GetValueOrDefault("LL" + o.ToString() + "0", 0); //default
-                ISS.lostgames[o, 1] = s.GetValueOrDefault("LL" + o.ToString() + "1", 0); //gammon
-                ISS.lostgames[o, 2] = s.GetValueOrDefault("LL" + o.ToString() + "2", 0); //backgammon
+                ISS.lostgames[o, 0] = s.GetValueOrDefault("LL" + o.ToString() + "0", ISS.lostgamesDefault); //default
+                ISS.lostgames[o, 1] = s.GetValueOrDefault("LL" + o.ToString() + "1", ISS.lostgamesDefault); //gammon
+                ISS.lostgames[o, 2] = s.GetValueOrDefault("LL" + o.ToString() + "2", ISS.lostgamesDefault); //backgammon
 
             }
 

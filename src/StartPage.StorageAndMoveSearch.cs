@@ -33,7 +33,7 @@ namespace Checkers
             // Stores the current version so a later start can tell which layout the saved settings
             // were written with.
             s.AddOrUpdateValue("Version", VERSION);
-            s.AddOrUpdateValue("rating", 1000); // computer ELO 1000 current
+            s.AddOrUpdateValue("rating", ISS.ratingDefault); // computer ELO 1000 current
 
             // Gives a player with no name a numbered placeholder such as "Player123456789" and
             // stores it under "TagName".
