@@ -423,7 +423,7 @@ namespace Checkers
         /// </summary>
         public void CalculateScorePubEval(bool RaceGameBefore, int turn)
         {
-            if (turn == 1)
+            if (turn == ISS.PLAYER_BLACK)
             {
                 if (BlackPieces[0] == PiecesInThisTypeOfGame[ISS.typeofgame])
                 {
@@ -468,7 +468,7 @@ namespace Checkers
                     score += wc[k] * x[k];
                 }
             }
-            if (turn == 2)
+            if (turn == ISS.PLAYER_WHITE)
             {
                 //switch colours to compare as white
                 score *= -1;
@@ -493,7 +493,7 @@ namespace Checkers
 
                 int checkers;
                 //white makes black points, black makes white points
-                if (turn == 1)
+                if (turn == ISS.PLAYER_BLACK)
                 {
                     // Net count seen from the mover: its own checkers are positive, the opponent's
                     // negative. Both colours are mapped onto one point numbering through 25 -
@@ -518,7 +518,7 @@ namespace Checkers
                 }
             }
 
-            if (turn == 1)
+            if (turn == ISS.PLAYER_BLACK)
             {
                 x[120] = WhitePieces[25] / 2.0;
                 x[121] = BlackPieces[0] / 15d;

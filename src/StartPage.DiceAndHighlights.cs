@@ -27,7 +27,7 @@ namespace Checkers
             // Turn 1 moves BlackPieces and can hit WhitePieces. Turn 2 is the mirror image. Each
             // side counts points from its own view: 25 is its bar and 0 holds its borne-off
             // pieces.
-            if (turn == 1)
+            if (turn == ISS.PLAYER_BLACK)
             {
                 for (int MoveLoop = 0; MoveLoop < 4; MoveLoop++)
                 {
@@ -89,7 +89,7 @@ namespace Checkers
                     }
                 }
             }
-            else if (turn == 2)
+            else if (turn == ISS.PLAYER_WHITE)
             {
                 for (int MoveLoop = 0; MoveLoop < 4; MoveLoop++)
                 {
@@ -157,7 +157,7 @@ namespace Checkers
             bool OffBoard;
             // The side comes from ISS.NextTurn here, not from a parameter. ISS.NextTurn must
             // already hold the moving player when this is called.
-            if (ISS.NextTurn == 1)
+            if (ISS.NextTurn == ISS.PLAYER_BLACK)
             {
                 // Only a negative FromTriangle is rejected. Index 25, the bar, is a valid source.
                 if (FromTriangle >= 0)
@@ -210,7 +210,7 @@ namespace Checkers
                     MessageBox.Show("error MakeOneMove 3");
                 }
             }
-            else if (ISS.NextTurn == 2)
+            else if (ISS.NextTurn == ISS.PLAYER_WHITE)
             {
                 if (FromTriangle >= 0)
                 {
@@ -303,7 +303,7 @@ namespace Checkers
                         // unchanged.
                         if (dice1 == dice2)
                         {
-                            if (whichplayer == 1)
+                            if (whichplayer == ISS.PLAYER_BLACK)
                             {
                                 // When player 1 is already ahead on doubles, the double may be
                                 // rethrown once. The threshold is 1/balance, so a balance of 2
@@ -335,7 +335,7 @@ namespace Checkers
                                     ISS.balanceofdoublesinthisgame++;
                                 }
                             }
-                            else if (whichplayer == 2)
+                            else if (whichplayer == ISS.PLAYER_WHITE)
                             {
                                 // Player 2 mirrors player 1 on the negative side of the balance.
                                 // Math.Abs turns a balance of -2 into a threshold of 0.5.
@@ -432,7 +432,7 @@ namespace Checkers
             // A used die is marked in two ways: its image is dimmed to DARK_OPACITY and its
             // dice_value is negated. Math.Abs then still recognises a double after some of its
             // dice are used.
-            if (ISS.NextTurn == 1)
+            if (ISS.NextTurn == ISS.PLAYER_BLACK)
             {
                 // Two different values are drawn on the middle images Dice2 and Dice3. Doubles use
                 // all four images, Dice1 through Dice4, as laid out by PaintDice.
@@ -570,7 +570,7 @@ namespace Checkers
         //  This routine puts the dice image on the screen.
         private void PaintDice(int d1, int d2, int d3, int d4, int who, bool showrealvalues)
         {
-            if (who == 1)
+            if (who == ISS.PLAYER_BLACK)
             {
                 // The other player's dice are hidden first, so only the moving side's dice are
                 // ever visible.
@@ -788,13 +788,13 @@ namespace Checkers
             }
             // When ISS.helpOn is 2, highlights are hidden, but destinations can still be selected
             // through DestinationBoard.
-            if (ISS.helpOn == 2)
+            if (ISS.helpOn == ISS.NO)
             {
                 opacity = 0.00;
             }
             // The triangle shapes are numbered from black's view, so white's point n is drawn on
             // triangle 25 - n. Point 0 is bear-off for both sides and is not mirrored.
-            if (ISS.NextTurn == 2 & trianglenum > 0 & trianglenum < 25)
+            if (ISS.NextTurn == ISS.PLAYER_WHITE & trianglenum > 0 & trianglenum < 25)
             {
                 trianglenum = 25 - trianglenum;
             }
@@ -804,7 +804,7 @@ namespace Checkers
                     // Both bear-off markers are cleared first, then only the moving side's marker
                     // gets the new opacity.
                     pointbearoffblacktriangle.Opacity = pointbearoffwhitetriangle.Opacity = 0;
-                    if (ISS.NextTurn == 1) pointbearoffblacktriangle.Opacity = opacity;
+                    if (ISS.NextTurn == ISS.PLAYER_BLACK) pointbearoffblacktriangle.Opacity = opacity;
                     else pointbearoffwhitetriangle.Opacity = opacity;
                     break;
                 case 1:
@@ -891,7 +891,7 @@ namespace Checkers
         {
             // The point is recorded as a selectable source before anything is drawn.
             SourceBoard[thepoint] = true;
-            if (ISS.NextTurn == 1)
+            if (ISS.NextTurn == ISS.PLAYER_BLACK)
             {
                 if (thepoint == 25)  //  Bar shows black player who to move
                 {

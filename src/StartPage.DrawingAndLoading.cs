@@ -173,7 +173,7 @@ namespace Checkers
         private int StartAnimation(BackgammonBoard TempBoard, int frompoint, int topoint)
         {
             int i, j;
-            if (ISS.NextTurn == 1)
+            if (ISS.NextTurn == ISS.PLAYER_BLACK)
                 {
                 if (frompoint == 0)
                 {
@@ -272,13 +272,13 @@ namespace Checkers
             {
                 typeofmovement = PIECEMOVEMENT_LINE;
             }
-            else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == 1)) ||
-                ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == 2)))
+            else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == ISS.PLAYER_BLACK)) ||
+                ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == ISS.PLAYER_WHITE)))
             {
                 typeofmovement = PIECEMOVEMENT_UPSIDEDOWN_U;
             }
-            else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == 2)) ||
-            ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == 1)))
+            else if (((frompoint < 13) && (topoint < 13) && (ISS.NextTurn == ISS.PLAYER_WHITE)) ||
+            ((frompoint > 12) && (topoint > 12) && (ISS.NextTurn == ISS.PLAYER_BLACK)))
             {
                 typeofmovement = PIECEMOVEMENT_U;
             }

@@ -145,7 +145,7 @@ namespace Checkers
                         {
 
 
-                            if (ISS.numberplayers == 2)
+                            if (ISS.numberplayers == TWOPLAYERS)
                             {
                                 typeofgameextratext = "\r\n\r\nTwo player games don't change your rating.";
                             }
@@ -165,7 +165,7 @@ namespace Checkers
                         {
                             ShowHelpArrows();
 
-                            if (ISS.numberplayers==2 | ISS.numberplayers==NUMBERZERO)
+                            if (ISS.numberplayers==TWOPLAYERS | ISS.numberplayers==NUMBERZERO)
                             {
                                 ShowInfoPanel(BlackPlayerPipText.Text + " starts");
                                 StartShowMessageGrid("\r\n" + BlackPlayerPipText.Text + " won the initial throw.\r\n\r\n" +
@@ -191,7 +191,7 @@ namespace Checkers
                         {
                             ShowHelpArrows();
 
-                            if (ISS.numberplayers == 2 | ISS.numberplayers == NUMBERZERO)
+                            if (ISS.numberplayers == TWOPLAYERS | ISS.numberplayers == NUMBERZERO)
                             {
                                 ShowInfoPanel(WhitePlayerPipText.Text + " starts");
                                 StartShowMessageGrid("\r\n" + WhitePlayerPipText.Text + " won the initial throw.\r\n\r\n" +

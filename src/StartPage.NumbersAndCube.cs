@@ -15,7 +15,7 @@ namespace Checkers
         private void HideOrDisplayNumbers()
         {
             // Only the value 1 shows them; any other value, including 0, hides them.
-            if (ISS.numberingOn == 1)
+            if (ISS.numberingOn == ISS.YES)
             {
                 BoardNumbers1p1.Opacity =
                     BoardNumbers1p2.Opacity =

@@ -45,7 +45,7 @@ namespace Checkers
             // The win/loss statistics and gamesplayed go up for every one-player game of type 1,
             // rated or not. The rating below changes only for scored games. The same split is used
             // in AddLose.
-            if ( ISS.typeofgame == 1 & ISS.numberplayers==1)
+            if ( ISS.typeofgame == GAME_TYPE_BACKGAMMON & ISS.numberplayers==NUMBERONE)
             {
                 ISS.gamesplayed += 1; s.AddOrUpdateValue("gamesplayed", ISS.gamesplayed);
                 // The storage key is "LW", then the 0-based level, then typeofwin (0 plain, 1
@@ -79,7 +79,7 @@ namespace Checkers
             int ratingdropped;
             ratingdropped = 0;
 
-            if (ISS.typeofgame == 1 & ISS.numberplayers == 1)
+            if (ISS.typeofgame == GAME_TYPE_BACKGAMMON & ISS.numberplayers == NUMBERONE)
             {
                 ISS.gamesplayed += 1; s.AddOrUpdateValue("gamesplayed", ISS.gamesplayed);
                 // The key is "LL" + 0-based level + typeofwin. It must match the keys
@@ -449,7 +449,7 @@ namespace Checkers
             // A game counts toward the rating only when it is marked rated, is typeofgame 1, is
             // against the phone (one player), and is above level 1. AddWin, AddLose, ForceLoss and
             // the title page all depend on this same test.
-            if ((ISS.IsRatedGame) & ISS.typeofgame == 1 & ISS.level > 1 & ISS.numberplayers == 1)
+            if ((ISS.IsRatedGame) & ISS.typeofgame == GAME_TYPE_BACKGAMMON & ISS.level > EASYLEVEL & ISS.numberplayers == NUMBERONE)
                 thisgameisscored = true;
 
             return thisgameisscored;

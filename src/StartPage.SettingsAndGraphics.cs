@@ -54,13 +54,13 @@ namespace Checkers
         private void NumPlayerSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Chooses between playing vs the Phone or vs a friend. Only games vs the phone are counted towards your rating.");
-            if (ISS.numberplayers == 1)
+            if (ISS.numberplayers == NUMBERONE)
             {
-                ISS.numberplayers = 2;
+                ISS.numberplayers = TWOPLAYERS;
             }
-            else if (ISS.numberplayers == 2)
+            else if (ISS.numberplayers == TWOPLAYERS)
             {
-                ISS.numberplayers = 1;
+                ISS.numberplayers = NUMBERONE;
             }
             else
             {
@@ -75,12 +75,12 @@ namespace Checkers
 
         private void NumPlayerSetting_Status()
         {
-            if (ISS.numberplayers == 1)
+            if (ISS.numberplayers == NUMBERONE)
             {
                 PlayerNumSettingT.Text = "Players: 1";
                 PlayerNumSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.numberplayers == 2)
+            else if (ISS.numberplayers == TWOPLAYERS)
             {
                 PlayerNumSettingT.Text = "Players: 2";
                 PlayerNumSettingR.Fill = OffButtonBrush;
@@ -94,13 +94,13 @@ namespace Checkers
         private void CubeSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("(COMING IN NEXT VERSION) Enables or disables the doubling cube. Touch the cube during the game to double the stakes.");
-            if (ISS.cubeOn == 1)
+            if (ISS.cubeOn == ISS.YES)
             {
-                ISS.cubeOn = 2;
+                ISS.cubeOn = ISS.NO;
             }
-            else if (ISS.cubeOn == 2)
+            else if (ISS.cubeOn == ISS.NO)
             {
-                ISS.cubeOn = 1;
+                ISS.cubeOn = ISS.YES;
             }
             else
             {
@@ -116,12 +116,12 @@ namespace Checkers
 
         private void CubeSetting_Status()
         {
-            if (ISS.cubeOn == 2)
+            if (ISS.cubeOn == ISS.NO)
             {
                 CubeSettingT.Text = "Cube: Off";
                 CubeSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.cubeOn == 1)
+            else if (ISS.cubeOn == ISS.YES)
             {
                 CubeSettingT.Text = "Cube: On";
                 CubeSettingR.Fill = OffButtonBrush;
@@ -135,13 +135,13 @@ namespace Checkers
         private void ColorSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Choose if you will play as Black (bottom), or as White (top)");
-            if (ISS.playercolor == 1)
+            if (ISS.playercolor == ISS.PLAYER_BLACK)
             {
-                ISS.playercolor = 2;
+                ISS.playercolor = ISS.PLAYER_WHITE;
             }
-            else if (ISS.playercolor == 2)
+            else if (ISS.playercolor == ISS.PLAYER_WHITE)
             {
-                ISS.playercolor = 1;
+                ISS.playercolor = ISS.PLAYER_BLACK;
             }
             else
             {
@@ -150,15 +150,15 @@ namespace Checkers
             // The black and white player numbers are worked out again from playercolor, so the
             // three saved keys always stay consistent. An invalid colour falls through to the else
             // branch and sets black to 2.
-            if (ISS.playercolor == 1)
+            if (ISS.playercolor == ISS.PLAYER_BLACK)
             {
-                ISS.blackplayer = 1;
-                ISS.whiteplayer = 2;
+                ISS.blackplayer = ISS.PLAYER_HUMAN;
+                ISS.whiteplayer = ISS.PLAYER_PHONE;
             }
             else
             {
-                ISS.blackplayer = 2;
-                ISS.whiteplayer = 1;
+                ISS.blackplayer = ISS.PLAYER_PHONE;
+                ISS.whiteplayer = ISS.PLAYER_HUMAN;
             }
             s.AddOrUpdateValue("PlayerColor", ISS.playercolor);
             s.AddOrUpdateValue("BlackPlyr", ISS.blackplayer);
@@ -169,12 +169,12 @@ namespace Checkers
 
         private void PlayerColor_Status()
         {
-            if (ISS.playercolor == 2)
+            if (ISS.playercolor == ISS.PLAYER_WHITE)
             {
                 PlayerColorSettingT.Text = "Player: White";
                 PlayerColorSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.playercolor == 1)
+            else if (ISS.playercolor == ISS.PLAYER_BLACK)
             {
                 PlayerColorSettingT.Text = "Player: Black";
                 PlayerColorSettingR.Fill = OffButtonBrush;
@@ -229,13 +229,13 @@ namespace Checkers
         private void SoundOnSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Enables or disables the sounds");
-            if (ISS.soundOn == 1)
+            if (ISS.soundOn == ISS.YES)
             {
-                ISS.soundOn = 2;
+                ISS.soundOn = ISS.NO;
             }
-            else if (ISS.soundOn == 2)
+            else if (ISS.soundOn == ISS.NO)
             {
-                ISS.soundOn = 1;
+                ISS.soundOn = ISS.YES;
             }
             else
             {
@@ -248,12 +248,12 @@ namespace Checkers
 
         private void SoundOn_Status()
         {
-            if (ISS.soundOn == 2)
+            if (ISS.soundOn == ISS.NO)
             {
                 SoundsSettingT.Text = "Sounds: Off";
                 SoundsSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.soundOn == 1)
+            else if (ISS.soundOn == ISS.YES)
             {
                 SoundsSettingT.Text = "Sounds: On";
                 SoundsSettingR.Fill = OffButtonBrush;
@@ -267,13 +267,13 @@ namespace Checkers
         private void FastAnimationSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Defines speed of piece movement, dice throwing and in general how fast the game moves. Faster animation is recommended for advanced players.");
-            if (ISS.fastanimationOn == 1)
+            if (ISS.fastanimationOn == ISS.YES)
             {
-                ISS.fastanimationOn = 2;
+                ISS.fastanimationOn = ISS.NO;
             }
-            else if (ISS.fastanimationOn == 2)
+            else if (ISS.fastanimationOn == ISS.NO)
             {
-                ISS.fastanimationOn = 1;
+                ISS.fastanimationOn = ISS.YES;
             }
             else
             {
@@ -286,12 +286,12 @@ namespace Checkers
 
         private void FastAnimation_Status()
         {
-            if (ISS.fastanimationOn == 2)
+            if (ISS.fastanimationOn == ISS.NO)
             {
                 FastAnimationSettingT.Text = "Animation: Slow";
                 FastAnimationSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.fastanimationOn == 1)
+            else if (ISS.fastanimationOn == ISS.YES)
             {
                 FastAnimationSettingT.Text = "Animation: Fast";
                 FastAnimationSettingR.Fill = OffButtonBrush;
@@ -308,7 +308,7 @@ namespace Checkers
         private void UpdateFastAnimationVariables()
         {
             // Any value other than 1, including an invalid one, falls back to the slow timings.
-            if (ISS.fastanimationOn != 1)
+            if (ISS.fastanimationOn != ISS.YES)
             {
                 //Slower animation
                 WAIT_HUMAN_GRACE_PERIOD = WAIT_HUMAN_GRACE_PERIOD_slow; //Longer thinking time for humans before showing "no moves possible"
@@ -338,13 +338,13 @@ namespace Checkers
         private void ShowNumbersSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Enables or disables showing PIP count and Point numbers");
-            if (ISS.numberingOn == 1)
+            if (ISS.numberingOn == ISS.YES)
             {
-                ISS.numberingOn = 2;
+                ISS.numberingOn = ISS.NO;
             }
-            else if (ISS.numberingOn == 2)
+            else if (ISS.numberingOn == ISS.NO)
             {
-                ISS.numberingOn = 1;
+                ISS.numberingOn = ISS.YES;
             }
             else
             {
@@ -359,12 +359,12 @@ namespace Checkers
 
         private void ShowNumbersSetting_Status()
         {
-            if (ISS.numberingOn == 2)
+            if (ISS.numberingOn == ISS.NO)
             {
                 NumberingSettingT.Text = "Numbers: Off";
                 NumberingSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.numberingOn == 1)
+            else if (ISS.numberingOn == ISS.YES)
             {
                 NumberingSettingT.Text = "Numbers: On";
                 NumberingSettingR.Fill = OffButtonBrush;
@@ -378,13 +378,13 @@ namespace Checkers
         private void ShowHelpSettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Enables or disables highlighting possible moves, and showing the direction of play");
-            if (ISS.helpOn == 1)
+            if (ISS.helpOn == ISS.YES)
             {
-                ISS.helpOn = 2;
+                ISS.helpOn = ISS.NO;
             }
-            else if (ISS.helpOn == 2)
+            else if (ISS.helpOn == ISS.NO)
             {
-                ISS.helpOn = 1;
+                ISS.helpOn = ISS.YES;
             }
             else
             {
@@ -397,12 +397,12 @@ namespace Checkers
 
         private void ShowHelpSetting_Status()
         {
-            if (ISS.helpOn == 2)
+            if (ISS.helpOn == ISS.NO)
             {
                 ShowHelpSettingT.Text = "Show Help: Off";
                 ShowHelpSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.helpOn == 1)
+            else if (ISS.helpOn == ISS.YES)
             {
                 ShowHelpSettingT.Text = "Show Help: On";
                 ShowHelpSettingR.Fill = OffButtonBrush;
@@ -465,17 +465,17 @@ namespace Checkers
             ShowSettingsMessage("Type of game: Backgammon, Hypergammon (faster), or Nackgammon (more strategic). Only backgammon games count towards your rating.");
             // Game type cycles 1 → 2 → 3 → 1. The status labels show 2 as Nackgammon and 3 as
             // Hypergammon, which is the reverse of the order in the help text.
-            if (ISS.typeofgame == 1)
+            if (ISS.typeofgame == GAME_TYPE_BACKGAMMON)
             {
-                ISS.typeofgame = 2;
+                ISS.typeofgame = GAME_TYPE_NACKGAMMON;
             }
-            else if (ISS.typeofgame == 2)
+            else if (ISS.typeofgame == GAME_TYPE_NACKGAMMON)
             {
-                ISS.typeofgame = 3;
+                ISS.typeofgame = GAME_TYPE_HYPERGAMMON;
             }
-            else if (ISS.typeofgame == 3)
+            else if (ISS.typeofgame == GAME_TYPE_HYPERGAMMON)
             {
-                ISS.typeofgame = 1;
+                ISS.typeofgame = GAME_TYPE_BACKGAMMON;
             }
             else
             {
@@ -488,17 +488,17 @@ namespace Checkers
 
         private void VariantSetting_Status()
         {
-            if (ISS.typeofgame == 1)
+            if (ISS.typeofgame == GAME_TYPE_BACKGAMMON)
             {
                 TypeGameSettingT.Text = "Game: Backgammon";
                 TypeGameSettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.typeofgame == 2)
+            else if (ISS.typeofgame == GAME_TYPE_NACKGAMMON)
             {
                 TypeGameSettingT.Text = "Game: Nackgammon";
                 TypeGameSettingR.Fill = OffButtonBrush;
             }
-            else if (ISS.typeofgame == 3)
+            else if (ISS.typeofgame == GAME_TYPE_HYPERGAMMON)
             {
                 TypeGameSettingT.Text = "Game: Hypergammon";
                 
@@ -553,13 +553,13 @@ namespace Checkers
         private void JacobySettingClick(object sender, RoutedEventArgs e)
         {
             ShowSettingsMessage("Enables or disables the Jacoby rule. If enabled, gammons and backgammons count as a single game unless a player has offered a double during the game");
-            if (ISS.jacobyOn == 1)
+            if (ISS.jacobyOn == ISS.YES)
             {
-                ISS.jacobyOn = 2;
+                ISS.jacobyOn = ISS.NO;
             }
-            else if (ISS.jacobyOn == 2)
+            else if (ISS.jacobyOn == ISS.NO)
             {
-                ISS.jacobyOn = 1;
+                ISS.jacobyOn = ISS.YES;
             }
             else
             {
@@ -572,12 +572,12 @@ namespace Checkers
 
         private void JacobySetting_Status()
         {
-            if (ISS.jacobyOn == 2)
+            if (ISS.jacobyOn == ISS.NO)
             {
                 JacobySettingT.Text = "Jacoby: Off";
                 JacobySettingR.Fill = OnButtonBrush;
             }
-            else if (ISS.jacobyOn == 1)
+            else if (ISS.jacobyOn == ISS.YES)
             {
                 JacobySettingT.Text = "Jacoby: On";
                 JacobySettingR.Fill = OffButtonBrush;

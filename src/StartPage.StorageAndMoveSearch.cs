@@ -274,22 +274,22 @@ namespace Checkers
         /// </summary>
         private void SetUpLevelPlayerText()
         {
-            if (ISS.numberplayers == 0) // 2 phones
+            if (ISS.numberplayers == NUMBERZERO) // 2 phones
             {
                 BlackPlayerPipText.Text = "Phone 1";
                 WhitePlayerPipText.Text = "Phone 2";
             }
-            else if (ISS.numberplayers == 2) // two players
+            else if (ISS.numberplayers == TWOPLAYERS) // two players
             {
                 BlackPlayerPipText.Text = "Player 1";
                 WhitePlayerPipText.Text = "Player 2";
             }
-            else if (ISS.blackplayer == 1) // 1 player one comp
+            else if (ISS.blackplayer == ISS.PLAYER_HUMAN) // 1 player one comp
             {
                 BlackPlayerPipText.Text = "Player";
                 WhitePlayerPipText.Text = "Phone";
             }
-            else if (ISS.whiteplayer == 1)
+            else if (ISS.whiteplayer == ISS.PLAYER_HUMAN)
             {
                 BlackPlayerPipText.Text = "Phone";
                 WhitePlayerPipText.Text = "Player";
@@ -299,7 +299,7 @@ namespace Checkers
                 MessageBox.Show("SetUpLevelPlayerText error");
             }
 
-            if (ISS.numberplayers == 2)
+            if (ISS.numberplayers == TWOPLAYERS)
             {
                 LevelText.Text = "Two player"; // number 2 set if left page 2 without setting level.
             }
@@ -323,11 +323,11 @@ namespace Checkers
                 }
             }
             
-            if (ISS.typeofgame == 3)
+            if (ISS.typeofgame == GAME_TYPE_HYPERGAMMON)
             {
                 LevelText.Text = LevelText.Text + " Hypergammon";
             }
-            else if (ISS.typeofgame == 2)
+            else if (ISS.typeofgame == GAME_TYPE_NACKGAMMON)
             {
                 LevelText.Text = LevelText.Text + " NackGammon";
             }
@@ -343,7 +343,7 @@ namespace Checkers
             // The board is cleared first, because only the starting points are assigned below and
             // any other point would otherwise keep pieces from an earlier game.
             MainBoard.InitializeBoard(); // gets rid of any code leftovers from previous games
-            if (ISS.typeofgame == 1) // Backgammon
+            if (ISS.typeofgame == GAME_TYPE_BACKGAMMON) // Backgammon
             {
                 MainBoard.BlackPieces[24] = 2; // 15 black pieces on points 24, 13, 8 and 6
                 MainBoard.BlackPieces[13] = 5;
@@ -360,7 +360,7 @@ namespace Checkers
                 MainBoard.WhitePieces[8] = 3;
                 MainBoard.WhitePieces[6] = 5;
             }
-            else if (ISS.typeofgame == 2) // Nackgammon
+            else if (ISS.typeofgame == GAME_TYPE_NACKGAMMON) // Nackgammon
             {
                 MainBoard.BlackPieces[24] = 2; // 15 black pieces on points 24, 23, 13, 8 and 6
                 MainBoard.BlackPieces[23] = 2;
@@ -374,7 +374,7 @@ namespace Checkers
                 MainBoard.WhitePieces[8] = 3;
                 MainBoard.WhitePieces[6] = 4;
             }
-            else if (ISS.typeofgame == 3) // Hypergammon
+            else if (ISS.typeofgame == GAME_TYPE_HYPERGAMMON) // Hypergammon
             {
                 MainBoard.BlackPieces[24] = 1;
                 MainBoard.BlackPieces[23] = 1;
@@ -495,7 +495,7 @@ namespace Checkers
             int[,] levels = new int[,] { { 1, 1 }, { 1, 2 }, { 1, 3 }, { 1, 4 }, { 2, 1 }, { 2, 2 }, { 2, 3 }, { 2, 4 }, { 3, 1 }, { 3, 2 }, { 3, 3 }, { 3, 4 }, { 4, 1 }, { 4,2 },{ 4, 3 }, {4, 4 } };
             // quick way of changing listing what two levels will play together
             int[,] results = new int[16, 2];
-            ISS.NextTurn = 1;
+            ISS.NextTurn = ISS.PLAYER_BLACK;
             byte turn = 1;
 
             CopyFromTo(MainBoard, RecBoard);
@@ -521,7 +521,7 @@ namespace Checkers
                     do
                     {
                         ThrowDice(out ISS.dice_value[0], out ISS.dice_value[1], out ISS.dice_value[2], out ISS.dice_value[3], ISS.NextTurn); // throw dice
-                        if (ISS.NextTurn == 1) { ISS.level = levels[curloop, 0]; } else { ISS.level = levels[curloop, 1]; }
+                        if (ISS.NextTurn == ISS.PLAYER_BLACK) { ISS.level = levels[curloop, 0]; } else { ISS.level = levels[curloop, 1]; }
                         int ic = FindAllMovesAndBestScore(ISS.dice_value, ISS.NextTurn, true);
                         // A negative index means no legal move for this roll, and the turn passes
                         // unchanged.
@@ -604,9 +604,9 @@ namespace Checkers
         private void ShowHelpArrows()
         {
             WhiteArrowImage.Opacity = BlackArrowImage.Opacity = 0;
-            if (ISS.helpOn == 1)
+            if (ISS.helpOn == ISS.YES)
             {
-                if (ISS.NextTurn == 1)
+                if (ISS.NextTurn == ISS.PLAYER_BLACK)
                 {
                     BlackArrowImage.Opacity = DIMMED_PIECE_MOVE_OPACITY;
                 }
@@ -716,7 +716,7 @@ namespace Checkers
             int mostdice = 0, highestdie = 0, alldice = (dice_value[0] == dice_value[1]) ? 4 : 2, onboard = 0;
             for (int point = 1; point <= 25; point++)
             {
-                onboard += (turn == 1) ? MainBoard.BlackPieces[point] : MainBoard.WhitePieces[point];
+                onboard += (turn == ISS.PLAYER_BLACK) ? MainBoard.BlackPieces[point] : MainBoard.WhitePieces[point];
             }
             for (int v = 0; v < MovesFound; v++)
             {
@@ -736,7 +736,7 @@ namespace Checkers
 
             int chooseit = 0;
             
-            if (turn == 1)
+            if (turn == ISS.PLAYER_BLACK)
             {
                 int max = -9999999;
                 for (int v = 0; v < MovesFound; v++)
@@ -756,7 +756,7 @@ namespace Checkers
                     }
                 }
             }
-            else if (turn == 2)
+            else if (turn == ISS.PLAYER_WHITE)
             {
                 int min = 9999999;
                 for (int v = 0; v < MovesFound; v++)
@@ -933,7 +933,7 @@ namespace Checkers
         // Can move from a position in recursion.
         {
 
-            if (turn == 1) // Black turn
+            if (turn == ISS.PLAYER_BLACK) // Black turn
             {
                 if (EvalBoard.BlackPieces[piecenum] == 0)
                     return false; // no black pieces here, black can't go here, return false.
@@ -1010,7 +1010,7 @@ namespace Checkers
 
                 }
             }
-            else if (turn == 2) // White turn
+            else if (turn == ISS.PLAYER_WHITE) // White turn
             {
                 if (EvalBoard.WhitePieces[piecenum] == 0)
                     return false; // no white pieces here, white can't go here, return false.
@@ -1109,7 +1109,7 @@ namespace Checkers
         /// </summary>
         private void MovePiece(BackgammonBoard EvalBoard, int piecenum, int dicenum, int turn) // Actually moves a piece only for computer 
         {
-            if (turn == 1) // Black turn
+            if (turn == ISS.PLAYER_BLACK) // Black turn
             {
                 if (piecenum - dicenum < 1) // theoretically bearing off since they don't follow the normal game rules
                 {

@@ -70,7 +70,7 @@ namespace Checkers
             // Player 2 sees the board mirrored, so a tapped point p is turned into 25-p before any
             // lookup: tap 24 becomes 1, tap 6 becomes 19. Points 0 (bear-off) and 25 (bar) are the
             // same for both sides and are not mirrored.
-            if ((ISS.NextTurn == 2) && (point > 0) && (point < 25)) { point = 25 - point; }
+            if ((ISS.NextTurn == ISS.PLAYER_WHITE) && (point > 0) && (point < 25)) { point = 25 - point; }
 
             // Tapping a highlighted destination plays the move at once, using the source chosen by
             // the earlier tap. This is checked before SourceBoard, so a point that is both a
@@ -349,7 +349,7 @@ namespace Checkers
         private void TurnOnOffWhereWeTouchX(int point, bool TurnOn, int nextturn)
         {
             // For player 1, logical point n maps straight to control pointNN.
-            if (nextturn == 1)
+            if (nextturn == ISS.PLAYER_BLACK)
             {
                 switch (point)
                 {
@@ -469,7 +469,7 @@ namespace Checkers
                         break;
                 }
             }
-            else if (nextturn == 2)
+            else if (nextturn == ISS.PLAYER_WHITE)
             {
                 // For player 2, logical point n maps to the mirrored control 25-n: point 24 is
                 // point01 and point 1 is point24. This undoes the mirroring done in ClickOnPoint.
@@ -596,11 +596,11 @@ namespace Checkers
         public void PlaySound(byte soundnumber)
         {
             // A soundOn value of 2 returns before anything is loaded or played.
-            if (ISS.soundOn == 2) { return; }
+            if (ISS.soundOn == ISS.NO) { return; }
 
             if (soundnumber == SOUND_PIECEMOVE)
             {
-                if (ISS.NextTurn == 1)
+                if (ISS.NextTurn == ISS.PLAYER_BLACK)
                 {
                     // The wav is reopened and decoded on every call, so each play pays the load
                     // cost.
@@ -615,7 +615,7 @@ namespace Checkers
                     sndPiecemove.Play(0.8f, 0, 0);
                     audioStream.Dispose();
                 }
-                else if (ISS.NextTurn == 2)
+                else if (ISS.NextTurn == ISS.PLAYER_WHITE)
                 {
                     Stream audioStream = TitleContainer.OpenStream("Sounds/piecemove.wav");
                     SoundEffect sndPiecemove = SoundEffect.FromStream(audioStream);
