@@ -573,7 +573,7 @@ namespace Checkers
                         tmr.Start();
                     }
                     break;
-                case 8:
+                case MAXLOADSTEP:
                     needtoload = false;
                     GC.Collect();
                     LoadingImageGrid.Visibility = Visibility.Collapsed;
@@ -581,13 +581,13 @@ namespace Checkers
                 default:
                     // Steps past 8 repeat the final step so loading stops, and needtoload is
                     // cleared again.
-                    if (loadstep > 8)
+                    if (loadstep > MAXLOADSTEP)
                     {
-                        goto case 8;
+                        goto case MAXLOADSTEP;
                     }
                     else
                     {
-                        if (loadstep != 8)
+                        if (loadstep != MAXLOADSTEP)
                         {
                             MessageBox.Show("Error number of loadsteps: " + loadstep.ToString());
                         }
