@@ -169,7 +169,7 @@ namespace Checkers
                             {
                                 ShowInfoPanel(BlackPlayerPipText.Text + " starts");
                                 StartShowMessageGrid("\r\n" + BlackPlayerPipText.Text + " won the initial throw.\r\n\r\n" +
-                                    "Black starts." + typeofgameextratext, 30, STEP_UP_MESSAGEGRID);
+                                    "Black starts." + typeofgameextratext, 30, 1);
                             }
                             else
                             {
@@ -177,13 +177,13 @@ namespace Checkers
                                 {
                                     ShowInfoPanel("You start");
                                     StartShowMessageGrid("\r\nYou won the initial throw.\r\n\r\n" +
-                                    "You start (black)." + typeofgameextratext, 30, STEP_UP_MESSAGEGRID);
+                                    "You start (black)." + typeofgameextratext, 30, 1);
                                 }
                                 else
                                 {
                                     ShowInfoPanel("The Phone starts");
                                     StartShowMessageGrid("\r\nThe phone won the initial throw.\r\n\r\n" +
-                                        "The phone starts (black)." + typeofgameextratext, 30, STEP_UP_MESSAGEGRID);
+                                        "The phone starts (black)." + typeofgameextratext, 30, 1);
                                 }
                             }
                         }
@@ -195,7 +195,7 @@ namespace Checkers
                             {
                                 ShowInfoPanel(WhitePlayerPipText.Text + " starts");
                                 StartShowMessageGrid("\r\n" + WhitePlayerPipText.Text + " won the initial throw.\r\n\r\n" +
-                                "White starts." + typeofgameextratext, 30, STEP_UP_MESSAGEGRID);
+                                "White starts." + typeofgameextratext, 30, 1);
                             }
                             else
                             {
@@ -203,13 +203,13 @@ namespace Checkers
                                 {
                                     ShowInfoPanel("You start");
                                     StartShowMessageGrid("\r\nYou won the initial throw.\r\n\r\n" +
-                                    "You start (white)." + typeofgameextratext, 30, STEP_UP_MESSAGEGRID);
+                                    "You start (white)." + typeofgameextratext, 30, 1);
                                 }
                                 else
                                 {
                                     ShowInfoPanel("The Phone starts");
                                     StartShowMessageGrid("\r\nThe phone won the initial throw.\r\n\r\n" +
-                                        "The phone starts (white)." + typeofgameextratext, 30, STEP_UP_MESSAGEGRID);
+                                        "The phone starts (white)." + typeofgameextratext, 30, 1);
                                 }
                             }
                         }
@@ -1071,14 +1071,14 @@ namespace Checkers
                 if (ISS.numberplayers == TWOPLAYERS)
                 {
                     ShowInfoPanel("Black player wins!");
-                    StartShowMessageGrid("\r\nBlack player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nBlack player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                     return;
                 }
 
                 if (ISS.numberplayers == NUMBERZERO)
                 {
                     ShowInfoPanel("Black phone wins");
-                    StartShowMessageGrid("\r\nBlack phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nBlack phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                     return;
                 }
 
@@ -1089,14 +1089,14 @@ namespace Checkers
                     ShowInfoPanel("You won!  Touch Back to play again.");
                     rating = AddWin(ISS.level, WhichTypeOfWin);
                     StartShowMessageGrid("\r\nYou win " + extraresultstring + "!!!\r\n" + resultstring + rating +
-                        "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                        "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                     return;
                 }
 
                 ShowInfoPanel("You lost!  Touch Back to play again.");
                 rating = AddLose(ISS.level, WhichTypeOfWin);
                 StartShowMessageGrid("\r\nYou lost " + extraresultstring + "!\r\n" + resultstring + rating +
-                    "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                    "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                 return;
             }
             else
@@ -1127,14 +1127,14 @@ namespace Checkers
                 if (ISS.numberplayers == TWOPLAYERS)
                 {
                     ShowInfoPanel("White player wins!");
-                    StartShowMessageGrid("\r\nWhite player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nWhite player wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                     return;
                 }
 
                 if (ISS.numberplayers == NUMBERZERO)
                 {
                     ShowInfoPanel("White phone wins");
-                    StartShowMessageGrid("\r\nWhite phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                    StartShowMessageGrid("\r\nWhite phone wins " + extraresultstring + "!\r\n" + resultstring + "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                     return;
                 }
 
@@ -1143,14 +1143,14 @@ namespace Checkers
                     ShowInfoPanel("You win !!!");
                     rating = AddWin(ISS.level, WhichTypeOfWin);
                     StartShowMessageGrid("\r\nYou win " + extraresultstring + "!!!\r\n" + resultstring + rating +
-                        "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                        "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
                     return;
                 }
 
                 ShowInfoPanel("You lost!");
                 rating = AddLose(ISS.level, WhichTypeOfWin);
                 StartShowMessageGrid("\r\nYou lost " + extraresultstring + "!\r\n" + resultstring + rating +
-                    "\r\n\r\nTouch 'BACK' to start another game", 28, STEP_UP_MESSAGEGRID);
+                    "\r\n\r\nTouch 'BACK' to start another game", 28, 1);
             }
         }
     } // end public

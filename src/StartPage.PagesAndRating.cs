@@ -680,7 +680,7 @@ namespace Checkers
 
         private void StartHideMessageGrid()
         {
-            messagegridanimationdirection = -1;
+            messagegridanimationdirection = SLIDE_DOWN_MESSAGEGRID;
         }
         
         /// <summary>
@@ -690,7 +690,7 @@ namespace Checkers
         private void StartShowMessageGrid(string themessage, int fontsize, int numberofbuttons)
         {
             messagegridanimationstep = 0;
-            messagegridanimationdirection = 1;
+            messagegridanimationdirection = STEP_UP_MESSAGEGRID;
 
             MessageGrid.Opacity = 1;
             MessageGrid.IsHitTestVisible = true;
