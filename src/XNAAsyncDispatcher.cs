@@ -13,7 +13,7 @@ namespace Checkers
     {
         #region Constructors
         /// <summary>
-        /// Initialises a new instance of the XNADispatcherService class.
+        /// Initialises a new instance of the XNAAsyncDispatcher class.
         /// </summary>
         /// <param name="dispatchInterval">Controls how frequently XNA messages are dispatched</param>
         public XNAAsyncDispatcher(TimeSpan dispatchInterval)
